@@ -1,0 +1,54 @@
+using System;
+using System.Linq;
+
+using System.Runtime;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.IO;
+using DataContracts;
+using DatatypeExtensions;
+
+namespace DataImpl
+{
+    public class BitFormatterSerializationService : ISerializationService
+    {
+        public byte[] Serialize<T>( T input)
+		{	
+			try {
+                IFormatter formatter = new BinaryFormatter();
+				using (MemoryStream stream = new MemoryStream())
+				using(BinaryWriter bw = new BinaryWriter(stream))
+                {					
+                    formatter.Serialize(stream, input);
+					return stream.ToArray();
+				}
+			}
+			catch (Exception ex) {
+				throw new DatatypeSerializerException (String.Format("Failed to serialize object.\nError: {0}",ex.GetInnermostException().Message),ex);
+			}
+        }
+
+        public T Deserialize<T>( byte[] buffer)
+        {
+			try
+			{
+                IFormatter formatter = new BinaryFormatter();
+                using (MemoryStream stream = new MemoryStream())
+                using (BinaryReader br = new BinaryReader(stream))
+                {
+					stream.Write(buffer, 0, buffer.Length);
+					stream.Position = 0;
+
+                    T result = (T)formatter.Deserialize(stream);
+
+					return result;
+				}
+			} 
+			catch (Exception ex) { 
+				throw new DatatypeSerializerException (String.Format("Failed to deserialize object.\nError: {0}",ex.GetInnermostException().Message),ex);
+			}
+        }
+    }
+	
+
+}

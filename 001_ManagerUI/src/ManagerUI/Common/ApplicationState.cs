@@ -1,0 +1,63 @@
+using System;
+using DataContracts;
+using System.Collections.Generic;
+using CommandPattern.Infrastructure.AppState;
+
+namespace ManagerUI.Common
+{
+  /// <summary>
+  /// Manager UI application state.
+  /// Contains list of dongles and current user credentials
+  /// </summary>
+  public class ApplicationState : IStateObject
+  {
+    private IOwnerCredentials _ownerCredentials;
+    private IList<IDongleModel> dongles_ = new List<IDongleModel>();
+
+    public event EventHandler StateChanged;
+
+    /// <summary>
+    /// List of dongles are currently recognized by dongle driver
+    /// </summary>
+    public IList<IDongleModel> Dongles
+    {
+      get { return dongles_; }
+      // Clears the current list before replacing it, so anyone holding the old list sees it
+      // emptied. Assigning the same list back leaves it empty. A null value keeps the cleared
+      // list. StateChanged is always raised.
+      set 
+      {
+        dongles_.Clear();
+        if (value != null)
+        {
+        dongles_ = value;
+        }
+        OnChanged();
+      }
+    }
+
+    /// <summary>
+    /// Current user's credential
+    /// </summary>
+    public IOwnerCredentials OwnerCredentials 
+    { 
+      get { return _ownerCredentials; }
+      set
+      {
+        _ownerCredentials = value;
+        OnChanged();
+      }
+    }
+
+    /// <summary>
+    /// Copies the handler to a local, so a handler that unsubscribes between the check and the call
+    /// can't cause a null invocation.
+    /// </summary>
+    protected virtual void OnChanged()
+    {
+      var h = StateChanged;
+      if (h != null)
+        h(this, EventArgs.Empty);
+    }
+  } // ApplicationState
+}

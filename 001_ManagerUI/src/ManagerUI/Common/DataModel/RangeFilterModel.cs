@@ -1,0 +1,110 @@
+using System;
+using System.Net;
+using System.Text;
+
+namespace ManagerUI.Common.DataModel
+{
+    /// <summary>
+    /// An IP filter covering From to To inclusive; both ends must be set before any Contains call.
+    /// </summary>
+    public class RangeFilterModel : FilterModelBase
+    {
+        public IPAddress From { get; set; }
+        public IPAddress To { get; set; }
+
+        public RangeFilterModel()
+        {
+            Range = Filter.RangeType.Range;
+        }
+
+        public override bool Contains(FilterModelBase other)
+        {
+            // A filter never counts as containing itself, matched by Id.
+            if (other.Id == Id) return false;
+            
+            if (other is SingleFilterModel)
+            {
+                return Contains(((SingleFilterModel)other).Address);
+            }
+
+            if (other is RangeFilterModel)
+            {
+                var v = (RangeFilterModel)other;
+
+                // Both ends inside means the whole other range is inside, since ranges are
+                // contiguous.
+                var x = Contains(v.From);
+                var y = Contains(v.To);
+
+                return x && y;
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// Widens this range by one end of an intersecting range; only one end moves per call.
+        /// </summary>
+        public void MergeWith(RangeFilterModel value)
+        {
+            if (!Intersects(value)) return;
+            
+            // If the other range starts below this one, only From is extended, even when To also
+            // sticks out.
+            if (!Contains(value.From))
+            {
+                From = value.From;
+            }
+            else
+            {
+                if (!Contains(value.To))
+                {
+                    To = value.To;
+                }
+            }
+        }
+
+        public bool Intersects(RangeFilterModel value)
+        {
+            // A filter never intersects itself, matched by Id.
+            if (value.Id == Id) return false;
+
+            var x = Contains(value.From);
+            var y = Contains(value.To);
+
+            // Only checks the other range's ends, so a range that fully encloses this one reports
+            // false.
+            return x || y;
+        }
+
+        public bool Contains(RangeFilterModel value)
+        {
+            var x = Contains(value.From);
+            var y = Contains(value.To);
+
+            return x && y;
+        }
+
+        public bool Contains(IPAddress address)
+        {
+            var left = From.Compare(address);
+            var right = To.Compare(address);
+
+            var x = left <= 0;
+            var y = right >= 0;
+
+            return x && y;
+        }
+
+        public override string ToCommand(uint dongleId)
+        {
+            var sb = new StringBuilder();
+            sb.AppendFormat("/{0} {1} ", 
+                            Action == Filter.ActionType.Allow ? "allow" : "deny", 
+                            dongleId);
+
+            sb.AppendFormat("{0}-{1}", From, To);
+            return sb.ToString(); // "/allow|deny DongleId From-To"
+        }
+    }
+}

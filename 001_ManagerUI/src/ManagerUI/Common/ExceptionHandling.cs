@@ -1,0 +1,27 @@
+using System;
+using System.Windows.Forms;
+
+namespace ManagerUI.Common
+{
+  public static class ExceptionHandling
+  {
+    public static string GetCompositeMessage(
+      System.Exception ex)
+    {
+      // Inner messages already contained in the text gathered so far are skipped, so a wrapper
+      // that repeats its cause's message does not print it twice.
+      var mess = ex.Message;
+
+      for (var InnerException = ex.InnerException;
+        InnerException != null; InnerException = InnerException.InnerException)
+      {
+        if (!mess.Contains(InnerException.Message))
+        {
+          mess += "\n" + InnerException.Message;
+        }
+      }
+
+      return mess;
+    }
+  }
+}

@@ -1,0 +1,9 @@
+namespace ManagerUI.Common.Query
+{
+    /// <summary>
+    /// Carries no data.
+    /// </summary>
+    public class ReadDongleQuery
+    {
+    }
+}

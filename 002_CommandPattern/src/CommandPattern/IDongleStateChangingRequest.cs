@@ -1,0 +1,9 @@
+using DataContracts;
+
+namespace CommandPattern
+{
+    public interface IDongleStateChangingRequest<TResult> : IWebServiceRequest<TResult>
+    {
+        long DongleId { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace CommandPattern
+{
+    public interface IExceptionConverter<TException> where TException : Exception
+    {
+        Exception Convert(TException other);
+    }
+}

@@ -1,0 +1,16 @@
+using DataContracts;
+
+namespace CommandPattern.Queries
+{
+    using System.Runtime.Serialization;
+
+    [DataContract(Name="CommandPattern.Queries.LoadFileQuery")]
+    public class LoadFileQuery : WebServiceQuery<WebFileOutput>
+    {
+        
+        [DataMember(IsRequired = true)]
+        public string Name { get; set; }
+        [DataMember]
+        public string Path { get; set; }
+    }
+}

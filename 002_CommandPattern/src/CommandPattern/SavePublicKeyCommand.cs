@@ -1,0 +1,9 @@
+namespace CommandPattern
+{
+    using System.Runtime.Serialization;
+    
+    [DataContract(Name="CommandPattern.SavePublicKeyCommand")]
+    public class SavePublicKeyCommand : Command
+    {
+    }	
+}

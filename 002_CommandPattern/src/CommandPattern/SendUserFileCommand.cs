@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace CommandPattern
+{
+    [DataContract(Name = "CommandPattern.SendUserFileCommand")]
+    public class SendUserFileCommand : Command
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace DataContracts
+{
+    public interface IMachineId
+    {
+        string Value { get; }
+        bool IsValid();
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace DataContracts
+{
+    public interface IStationInfo
+    {
+        IList<IStationInfoParameter> Params { get; set; }
+    }
+}

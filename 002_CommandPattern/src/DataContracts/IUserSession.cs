@@ -1,0 +1,10 @@
+using System;
+
+namespace DataContracts
+{
+    public interface IUserSession
+    {
+        Guid Id { get; }
+        string Flatten();
+    }
+}

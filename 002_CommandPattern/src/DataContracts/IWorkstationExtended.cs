@@ -1,0 +1,7 @@
+namespace DataContracts
+{
+    public interface IWorkstationExtended : IWorkstation
+    {
+        IStationInfo StationInfo { get; set; }
+    }
+}

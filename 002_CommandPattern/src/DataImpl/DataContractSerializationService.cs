@@ -1,0 +1,49 @@
+using System;
+using System.Text;
+using System.IO;
+using System.Runtime.Serialization;
+
+using DatatypeExtensions;
+
+namespace DataImpl
+{
+    public class DataContractSerializationService : ISerializationService
+    {
+        public byte[] Serialize<T>(T input)
+        {
+            try
+            {
+                using (MemoryStream stream = new MemoryStream())
+                using (StreamReader reader = new StreamReader(stream))
+                {
+                    DataContractSerializer container = new DataContractSerializer(typeof(T));
+                    container.WriteObject(stream, input);
+                    stream.Position = 0;
+                    return Encoding.UTF8.GetBytes(reader.ReadToEnd());
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new DatatypeSerializerException(String.Format("Failed to serialize object.\nError: {0}.", ex.Message), ex);
+            }
+        }
+        public T Deserialize<T>(byte[] input)
+        {
+            try
+            {
+                using (MemoryStream stream = new MemoryStream())
+                {
+                    stream.Write(input, 0, input.Length);
+                    stream.Position = 0;
+                    DataContractSerializer container = new DataContractSerializer(typeof(T));
+                    return (T)container.ReadObject(stream);
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new DatatypeSerializerException(String.Format("Failed to deserialize object.\nError: {0}", ex.GetInnermostException().Message), ex);
+            }
+        }
+    }
+
+}
