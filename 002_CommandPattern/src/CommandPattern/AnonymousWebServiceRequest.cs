@@ -11,5 +11,14 @@ namespace CommandPattern
         /// </summary>
         [DataMember(IsRequired = true, EmitDefaultValue = false)]
         public MachineId MachineId { get; set; }
+
+        [DataMember]
+        public string WebSessionToken { get; set; }
+
+        /// <summary>
+        /// Optional: set only by callers that act for an owner.
+        /// </summary>
+        [DataMember(IsRequired = false, EmitDefaultValue = false)]
+        public OwnerCredentials Creds { get; set; }
     }
 }

@@ -22,7 +22,7 @@ namespace CommandPattern {
             var message = string.Empty;
             if (error.IndexOf(SoapExceptionHeader) != -1 && error.IndexOf(SoapExceptionDelimiter) != -1 && error.IndexOf(actor) != -1) {
                 var start = error.IndexOf(actor);
-                var content = error.Substring(SoapExceptionHeader.Length, start);
+                var content = error.Substring(SoapExceptionHeader.Length, start - SoapExceptionHeader.Length);
                 message = content.Substring(0, content.IndexOf(SoapExceptionDelimiter));
             }
             else if (error.IndexOf(SoapExceptionDelimiter) != -1) {

@@ -18,5 +18,8 @@ namespace DataContracts
         int UserNumber { get; }
         long ProductVersion { get; }
         long ReleaseVersion { get; }
+        DateTime? Activated { get; }
+        DateTime? Expires { get; }
+        DateTime? Updated { get; }
     }
 }

@@ -1,0 +1,9 @@
+namespace CommandPattern
+{
+    /// <summary>
+    /// Marks a command request.
+    /// </summary>
+    public interface ICommandRequest
+    {
+    }
+}

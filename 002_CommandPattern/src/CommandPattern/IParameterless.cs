@@ -1,0 +1,9 @@
+namespace CommandPattern
+{
+    /// <summary>
+    /// Marks a request that carries no parameters, so it can be built with its default constructor.
+    /// </summary>
+    public interface IParameterless
+    {
+    }
+}
