@@ -1,23 +1,75 @@
 using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
 using CommandPattern;
+using DataContracts;
+using ManagerUI.Common;
+using ManagerUI.Common.Query;
+using ManagerUI.DomainLayer;
+using ManagerUI.DomainLayer.QueryHandler;
+using ManagerUI.PresentationLayer;
 using SimpleInjector;
 
 namespace ManagerUI
 {
-    static class Program
+    public static class Program
     {
-        /// <summary>
-        /// Composition root: one container with every handler of the program and the processors.
-        /// </summary>
         [STAThread]
         static void Main(string[] args)
         {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            Application.Run(CreateMainWindow(Bootstrap()));
+        }
+
+        /// <summary>
+        /// The main window with the owner's preset credentials (context.json) for its title.
+        /// </summary>
+        public static MainWindow CreateMainWindow(Container container)
+        {
+            var query = container.GetInstance<IQueryProcessor>();
+
+            return new MainWindow(
+                container.GetInstance<IDictionary<string, IAppLocaleStringtable>>(),
+                query,
+                container.GetInstance<ICommandProcessor>(),
+                container.GetInstance<IQueryHandler<GetFormFactoryQuery, Func<object, Form>>>(),
+                container.GetInstance<ApplicationState>(),
+                query.Process(new ReadPreSetCredentialsQuery()) ?? new OwnerCredentials());
+        }
+
+        /// <summary>
+        /// Composition root: every handler of the program, the decorators of the web-service
+        /// requests, the processors and the shared state.
+        /// </summary>
+        public static Container Bootstrap()
+        {
             var container = new Container();
+            container.Options.ResolveUnregisteredConcreteTypes = true;
+
             var assemblies = new[] { typeof(Program).Assembly };
             container.Register(typeof(IQueryHandler<,>), assemblies);
             container.Register(typeof(ICommandHandler<>), assemblies);
+
+            container.RegisterDecorator(typeof(IQueryHandler<,>), typeof(AnonymousRequestDecorator<,>));
+            container.RegisterDecorator(typeof(ICommandHandler<>), typeof(AnonymousRequestDecorator<>));
+            container.RegisterDecorator(typeof(IQueryHandler<,>), typeof(WebServiceRequestDecorator<,>));
+            container.RegisterDecorator(typeof(ICommandHandler<>), typeof(WebServiceRequestDecorator<>));
+            container.RegisterDecorator(typeof(ICommandHandler<>), typeof(DongleStateCommandHandlerDecorator<>));
+
             container.RegisterInstance<IQueryProcessor>(new SimpleInjectorQueryProcessor(container));
             container.RegisterInstance<ICommandProcessor>(new SimpleInjectorCommandProcessor(container));
+            container.RegisterSingleton<ApplicationState>();
+            container.RegisterInstance<IDictionary<string, IAppLocaleStringtable>>(new AppLocaleContainer
+            {
+                { "RU", AppLocaleStringtable_RU.Create() },
+                { "EN", AppLocaleStringtable_EN.Create() }
+            });
+            container.RegisterInstance<IDictionary<string, Func<object, Form>>>(new Dictionary<string, Func<object, Form>>());
+            container.RegisterInstance<INamedPipeClient>(new NamedPipeSyncClient(Properties.Settings.Default.LicenceManagerPipeName, 2000));
+
+            return container;
         }
     }
 }

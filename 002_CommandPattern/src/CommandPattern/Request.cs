@@ -8,7 +8,7 @@ namespace CommandPattern
     /// stored.
     /// </summary>
     [DataContract(Namespace="CommandPattern")]
-    public abstract class Request<TResult>
+    public abstract class Request<TResult> : IRequest<TResult>
     {
         [DataMember]
         virtual public Guid Id { get; protected set; }

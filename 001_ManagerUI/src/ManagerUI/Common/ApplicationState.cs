@@ -1,7 +1,6 @@
 using System;
 using DataContracts;
 using System.Collections.Generic;
-using CommandPattern.Infrastructure.AppState;
 
 namespace ManagerUI.Common
 {

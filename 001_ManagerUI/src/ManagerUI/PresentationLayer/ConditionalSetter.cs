@@ -1,3 +1,4 @@
+using System;
 using ManagerUI.Common;
 
 namespace ManagerUI.PresentationLayer
@@ -6,12 +7,11 @@ namespace ManagerUI.PresentationLayer
     {
         private readonly ITextSetter setter;
         private readonly ISpecification<bool> _rule;
-        private readonly bool flag;
+        private readonly Func<bool> flag;
         /// <summary>
-        /// The flag is copied once here; later changes to the caller's variable are never seen by
-        /// the rule.
+        /// The flag is read at each write, so the rule sees the caller's current value.
         /// </summary>
-        public ConditionalSetter(ref bool flag , ISpecification<bool> rule, ITextSetter setter )
+        public ConditionalSetter(Func<bool> flag , ISpecification<bool> rule, ITextSetter setter )
         {
             this.setter = setter;
             _rule = rule;
@@ -21,13 +21,13 @@ namespace ManagerUI.PresentationLayer
         public void Set(string text)
         {
             // When the rule fails, the target text stays as it was.
-            if(_rule.IsSatisfied(flag))
+            if(_rule.IsSatisfied(flag()))
                 setter.Set(text);
         }
 
         public void Append(string text)
         {
-            if(_rule.IsSatisfied(flag))
+            if(_rule.IsSatisfied(flag()))
                 setter.Append(text);
         }
     }

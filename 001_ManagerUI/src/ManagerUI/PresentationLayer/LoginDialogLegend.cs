@@ -5,7 +5,6 @@ using System.Windows;
 using Common;
 using ManagerUI;
 using ManagerUI.Common;
-using DataRepresentationLayer;
 
 /// <summary>
 /// Only members marked DataMember are serialized. Setters are protected so that values come only

@@ -294,6 +294,8 @@ namespace ManagerUI.PresentationLayer
                     {
                         case DongleType.DorritecProtectionKey:
                         case DongleType.LinuxProtectionKey:
+                        case DongleType.GuardantSign:
+                        case DongleType.GuardantStealthII:
                             return "hardware";
                         case DongleType.DorritecSoftware:
                             return "software";

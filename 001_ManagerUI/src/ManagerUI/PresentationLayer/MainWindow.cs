@@ -6,12 +6,12 @@ using ManagerUI.Common;
 using CommandPattern;
 using ManagerUI.Common.Query;
 using DataContracts;
+using DatatypeExtensions;
 using ManagerUI.Common.Command;
 using ManagerUI.PresentationLayer;
 using ManagerUI.PresentationLayer.Main;
 using System.ComponentModel;
 using CommandPattern.Queries;
-using ManagerUI.PresentationLayer.ManageLicences;
 using ManagerUI.PresentationLayer.Options;
 
 namespace ManagerUI.PresentationLayer
@@ -158,7 +158,7 @@ namespace ManagerUI.PresentationLayer
 
             var mainView = new MainViewFrame(frameLegend,_state, _worker, _getForm,_queryProcessor);
 
-            registrar.InitializeWith(mainView);
+            registrar.InitializeWith<IMainViewControlLegend>(mainView);
 
             registrar.PopulateWith(frameLegend);
 
@@ -188,10 +188,10 @@ namespace ManagerUI.PresentationLayer
                 { properties.First(o => o.Name == "Form"), new ControlSetter(this) },
 
                 { properties.First(o => o.Name == "ConsoleButtonShow"),
-                    new ConditionalSetter(ref _consoleShown, new Specification<bool>(r => !r), new ControlSetter(this.hideConsoleButton )) },
+                    new ConditionalSetter(() => _consoleShown, new Specification<bool>(r => !r), new ControlSetter(this.hideConsoleButton )) },
                     
                 { properties.First(o => o.Name == "ConsoleButtonHide"),
-                    new ConditionalSetter(ref _consoleShown,new Specification<bool>(r => r), new ControlSetter(this.hideConsoleButton )) },
+                    new ConditionalSetter(() => _consoleShown,new Specification<bool>(r => r), new ControlSetter(this.hideConsoleButton )) },
 
                 { properties.First(o => o.Name == "RefreshButton"), new ControlSetter(this.RefreshButton) },
 
@@ -607,7 +607,7 @@ namespace ManagerUI.PresentationLayer
             {
                 // The registrar is bound to the dialog, then custom setters are added, and only
                 // then is the legend text applied.
-                registrar.InitializeWith(dialog);
+                registrar.InitializeWith<IMenuDialogLegend>(dialog);
 
                 dialog.InitializeCustomSetters(currentMenuLegend);
 

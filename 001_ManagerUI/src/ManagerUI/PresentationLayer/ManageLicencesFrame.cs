@@ -12,7 +12,6 @@ using CommandPattern;
 using CommandPattern.Commands;
 using CommandPattern.Queries;
 using DataContracts;
-using DataContracts.Queries;
 using DataImpl;
 using ManagerUI.Common;
 using ManagerUI.Common.Command;

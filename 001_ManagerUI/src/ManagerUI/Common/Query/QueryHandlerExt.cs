@@ -50,7 +50,7 @@ namespace ManagerUI.Common.Query
             var request = new AuthenticateSessionQuery
             {
                 UserCredentials = creds,
-                MachineId = machineId
+                MachineId = (MachineId)machineId
             };
 
             return handler.Handle(request);

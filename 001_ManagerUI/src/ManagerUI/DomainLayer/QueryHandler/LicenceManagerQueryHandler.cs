@@ -8,14 +8,17 @@ namespace ManagerUI.DomainLayer.QueryHandler
 
     public class LicenceManagerQueryHandler : IQueryHandler<LicenceManagerQuery, String>
     {
-        public LicenceManagerQueryHandler()
+        private readonly INamedPipeClient _pipe;
+
+        public LicenceManagerQueryHandler(INamedPipeClient pipe)
         {
+            _pipe = pipe;
         }
 
         public String Handle(LicenceManagerQuery query)
         {
-            // Always returns an empty string whatever the query holds.
-            return String.Empty;
+            _pipe.PassCommand(query.QueryLine);
+            return _pipe.PopCommandResult(query.QueryLine);
         }
     }
 }

@@ -1,4 +1,4 @@
-namespace CommandPattern
+namespace ManagerUI.Common
 {
     /// <summary>
     /// Marks a request that carries no parameters, so it can be built with its default constructor.

@@ -1,0 +1,18 @@
+namespace ManagerUI.PresentationLayer
+{
+    public interface IResetPasswordDialogLegend
+    {
+        string Form { get; set; }
+        string Locale { get; set; }
+        TextBoxLegend CodewordBox { get; set; }
+        TextBoxLegend PasswordBox { get; set; }
+        TextBoxLegend RepeatPasswordBox { get; set; }
+        TextBoxLegend EmailBox { get; set; }
+        string HeaderText { get; set; }
+        string FooterText { get; set; }
+        string MessageSent { get; set; }
+        string acceptButton { get; set; }
+        string cancelButton { get; set; }
+        string Done { get; set; }
+    }
+}
