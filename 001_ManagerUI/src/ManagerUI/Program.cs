@@ -41,7 +41,7 @@ namespace ManagerUI
 
         /// <summary>
         /// Composition root: every handler of the program, the decorators of the web-service
-        /// requests, the processors and the shared state.
+        /// requests, the processors, the shared state and the dialog factory.
         /// </summary>
         public static Container Bootstrap()
         {
@@ -61,12 +61,14 @@ namespace ManagerUI
             container.RegisterInstance<IQueryProcessor>(new SimpleInjectorQueryProcessor(container));
             container.RegisterInstance<ICommandProcessor>(new SimpleInjectorCommandProcessor(container));
             container.RegisterSingleton<ApplicationState>();
-            container.RegisterInstance<IDictionary<string, IAppLocaleStringtable>>(new AppLocaleContainer
+            var locales = new AppLocaleContainer
             {
                 { "RU", AppLocaleStringtable_RU.Create() },
                 { "EN", AppLocaleStringtable_EN.Create() }
-            });
-            container.RegisterInstance<IDictionary<string, Func<object, Form>>>(new Dictionary<string, Func<object, Form>>());
+            };
+            container.RegisterInstance(locales);
+            container.RegisterInstance<IDictionary<string, IAppLocaleStringtable>>(locales);
+            container.Register<IDictionary<string, Func<object, Form>>, FormFactoryRegistrar>();
             container.RegisterInstance<INamedPipeClient>(new NamedPipeSyncClient(Properties.Settings.Default.LicenceManagerPipeName, 2000));
 
             return container;

@@ -40,11 +40,21 @@ namespace ManagerUI.Common
 
     public class ControlPropertySetter : UIPropertySetter
     {
+        private readonly ControlOnClickSetter _onClick;
+
         public ControlPropertySetter(Control control)
         {
             TextSetter = new ControlTextSetter(control);
             EnabledSetter = new ControlEnabledSetter(control);
-            OnClickSetter = new ControlOnClickSetter(control);
+            OnClickSetter = _onClick = new ControlOnClickSetter(control);
+        }
+
+        /// <summary>
+        /// Whether a click handler set through this setter is attached.
+        /// </summary>
+        public bool HasOnClick
+        {
+            get { return _onClick.Handler != null; }
         }
     }
 
@@ -58,6 +68,9 @@ namespace ManagerUI.Common
         }
     }
 
+    /// <summary>
+    /// The handler set here replaces the one set before; null removes it.
+    /// </summary>
     public class ControlOnClickSetter : UIItemPropertySetter<Control, EventHandler>
     {
         public ControlOnClickSetter(Control target)
@@ -65,8 +78,12 @@ namespace ManagerUI.Common
         {
         }
 
+        public EventHandler Handler { get; private set; }
+
         protected override void setProperty(EventHandler value)
         {
+            target.Click -= Handler;
+            Handler = value;
             target.Click += value;
         }
     }

@@ -5,8 +5,6 @@ using CommandPattern;
 using DataContracts;
 using ManagerUI.Common;
 using ManagerUI.Documents.CreateFeature;
-using ManagerUI.Documents.RegisterStation;
-using ManagerUI.Documents.ViewActivationLog;
 using ManagerUI.Documents.ViewDongle;
 using ManagerUI.Common.Query;
 using ManagerUI.PresentationLayer.Hardware;
@@ -259,16 +257,33 @@ namespace ManagerUI.PresentationLayer
                   var ctrl = new RenewSubscriptionDialog(_ioc, legend, _queryProcessor, productModel);
                   var frm = new DialogHost(ctrl);
 
-                  // Registers against IHwActivateDialogLegend, although PopulateWith gets the
-                  // RenewSubscriptionDialog legend.
-                  csr.InitializeWith<IHwActivateDialogLegend>(frm);
-                  csr.InitializeWith<IHwActivateDialogLegend>(ctrl);
+                  csr.InitializeWith<IRenewSubscriptionDialogLegend>(frm);
+                  csr.InitializeWith<IRenewSubscriptionDialogLegend>(ctrl);
                   frm.InitializeCustomSetters(csr);
                   ctrl.InitializeCustomSetters(csr);
                   csr.PopulateWith(legend);
 
                   return frm;
               });
+			this.Add("AppInfoDialog",
+				o =>
+				{
+					var legend = _locales[_getLocale.Handle()].AppInfo;
+					var status = _queryProcessor.Process(new GetLicenceManagerStatusQuery()).LicenceManagerStatus;
+					var info = new ApplicationInfoObject
+					{
+						Owner = _queryProcessor.Process(new ReadPreSetCredentialsQuery()) ?? new OwnerCredentials(),
+						CurrentStatus = legend.StatusMessages[status],
+						CurrentVersion = typeof(AppInfoDialog).Assembly.GetShortVersionInfo()
+					};
+					var csr = new ControlSetterRegistrar();
+					var frm = new AppInfoDialog(info);
+
+					csr.InitializeWith<IApplicationInfoLegend>(frm);
+					csr.PopulateWith(legend);
+
+					return frm;
+				});
 	}
 	}
 }

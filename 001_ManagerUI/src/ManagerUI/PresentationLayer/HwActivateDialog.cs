@@ -1,4 +1,5 @@
 using System;
+using DatatypeExtensions;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
@@ -161,7 +162,7 @@ namespace ManagerUI.PresentationLayer
         {
             // A code passes only if it is alphanumeric, at least 31 characters long, parses as a
             // ProductCode and is accepted by the server. The server check comes last in the chain.
-            var activationCodeRule = new Specification<string>(StringExt.IsAlphanumeric)
+            var activationCodeRule = new Specification<string>(StringExtensions.IsAlphanumeric)
                 .And(new Specification<string>(o => o.Length > 30))
                 .And(new Specification<string>(c =>
                 {

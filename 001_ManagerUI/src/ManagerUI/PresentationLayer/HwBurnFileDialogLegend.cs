@@ -66,6 +66,7 @@ namespace ManagerUI.PresentationLayer
             Form = "Burn licence";
             cancelButton = "Cancel";
             acceptButton = "Burn";
+            Done = "Finish";
             HeaderText = "Burn licence";
             FooterText = "";
 

@@ -76,6 +76,7 @@ namespace ManagerUI.PresentationLayer
             Form = "Save licence";
             cancelButton = "Cancel";
             acceptButton = "Save";
+            Done = "Finish";
             HeaderText = "Save licence";
             FooterText = "";
 

@@ -1,6 +1,7 @@
 using System.Net.Mail;
 using DataContracts;
 using ManagerUI.Common;
+using DatatypeExtensions;
 
 namespace ManagerUI.PresentationLayer
 {

@@ -1,4 +1,5 @@
 using System;
+using DatatypeExtensions;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -9,6 +10,7 @@ using CommandPattern.Queries;
 using ManagerUI.DomainLayer;
 using DataContracts;
 using SimpleInjector;
+using Container = SimpleInjector.Container;
 
 namespace ManagerUI.PresentationLayer
 {

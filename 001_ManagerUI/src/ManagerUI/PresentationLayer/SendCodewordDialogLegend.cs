@@ -89,9 +89,8 @@ namespace ManagerUI.PresentationLayer
 
             Form = "Send сodeword";
             cancelButton = "Cancel";
-            // Done is not assigned in this constructor, so it keeps the default value null. The
-            // Russian set gives it a value.
             acceptButton = "Send";
+            Done = "Finish";
             HeaderText = "Send сodeword";
             // The footer is an empty string rather than null, the same as in the Russian set.
             FooterText = "";
@@ -131,7 +130,6 @@ namespace ManagerUI.PresentationLayer
             Form = "Отправить кодовое слово";
             cancelButton = "Отмена";
             acceptButton = "Отправить";
-            // The Russian set gives Done a value, which the English set leaves unassigned.
             Done = "Завершить";
             HeaderText = "Отправить кодовое слово";
             FooterText = "";

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using ManagerUI.Common;
+using DatatypeExtensions;
 
 namespace ManagerUI.PresentationLayer
 {
@@ -28,7 +29,7 @@ namespace ManagerUI.PresentationLayer
     internal class TextBoxProcessorIgnoresEmpty : ITextBoxProcessor
     {
         readonly ITextBoxProcessor processor;
-        public static ISpecification<string> is_empty = new Specification<string>(s => !StringExt.NotEmpty(s));
+        public static ISpecification<string> is_empty = new Specification<string>(s => !StringExtensions.NotEmpty(s));
 
         public TextBoxProcessorIgnoresEmpty(ITextBoxProcessor processor)
         {
@@ -50,7 +51,7 @@ namespace ManagerUI.PresentationLayer
     {
         readonly ITextBoxProcessor processor;
         readonly Action restoreDefault;
-        public static ISpecification<string> is_empty = new Specification<string>(s => !StringExt.NotEmpty(s));
+        public static ISpecification<string> is_empty = new Specification<string>(s => !StringExtensions.NotEmpty(s));
         public TextBoxProcessorRestoreDefault(Action restoreDefault, ITextBoxProcessor processor)
         {
             this.processor = processor;

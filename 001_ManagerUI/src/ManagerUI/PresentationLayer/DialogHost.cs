@@ -1,44 +1,54 @@
 using System;
 using System.Windows.Forms;
+using ManagerUI.Common;
 
 namespace ManagerUI.PresentationLayer
 {
     /// <summary>
-    /// Null callbacks are skipped, so either button still closes the dialog.
+    /// Hosts a dialog's control above its accept and cancel buttons. Null callbacks are skipped, so
+    /// either button still closes the dialog. While the hosted control has its own handler on the
+    /// accept button, a click runs that handler only.
     /// </summary>
-    public class DialogHostForm : Form
+    public class DialogHost : Form
     {
         private System.ComponentModel.IContainer components;
-        private Button FinishButton;
-        private Button CancelButton;
+        private Button acceptButton;
+        private Button cancelButton;
         private Panel Contents;
 
         public Action OnCancel { get; set; }
         public Action OnDone { get; set; }
 
-        public DialogHostForm(UserControl contents)
+        private ControlPropertySetter _accept;
+
+        public DialogHost(UserControl contents)
         {
             if (contents == null)
                 throw new ArgumentNullException("contents");
 
             InitializeComponent();
             // Finish stays unusable until the host calls EnableDoneButton.
-            FinishButton.Enabled = false;
+            acceptButton.Enabled = false;
             Contents.Controls.Add(contents);
             Contents.ResumeLayout(false);
         }
 
+        public void InitializeCustomSetters(ControlSetterRegistrar registrar)
+        {
+            _accept = registrar.GetValue("acceptButton") as ControlPropertySetter;
+        }
+
         public void EnableDoneButton()
         {
-            FinishButton.Enabled = true;
+            acceptButton.Enabled = true;
         }
 
         public void DisableDoneButton()
         {
-            FinishButton.Enabled = false;
+            acceptButton.Enabled = false;
         }
 
-        private void CancelButton_Click(object sender, EventArgs e)
+        private void cancelButton_Click(object sender, EventArgs e)
         {
             if (OnCancel != null)
                 OnCancel();
@@ -47,8 +57,11 @@ namespace ManagerUI.PresentationLayer
             Close();
         }
 
-        private void FinishButton_Click(object sender, EventArgs e)
+        private void acceptButton_Click(object sender, EventArgs e)
         {
+            if (_accept != null && _accept.HasOnClick)
+                return;
+
             try
             {
                 if (OnDone != null)
@@ -64,7 +77,7 @@ namespace ManagerUI.PresentationLayer
                 MessageBox.Show(ex.Message);
                 // The dialog stays open after a failed finish, and the host must call
                 // EnableDoneButton before the user can try again.
-                FinishButton.Enabled = false;
+                acceptButton.Enabled = false;
             }
         }
 
@@ -78,30 +91,30 @@ namespace ManagerUI.PresentationLayer
 
         private void InitializeComponent()
         {
-            FinishButton = new Button();
-            CancelButton = new Button();
+            acceptButton = new Button();
+            cancelButton = new Button();
             Contents = new Panel();
             SuspendLayout();
             // 
-            // FinishButton
+            // acceptButton
             // 
-            FinishButton.Location = new System.Drawing.Point(537, 407);
-            FinishButton.Name = "FinishButton";
-            FinishButton.Size = new System.Drawing.Size(80, 25);
-            FinishButton.TabIndex = 7;
-            FinishButton.Text = "Finish";
-            FinishButton.UseVisualStyleBackColor = true;
-            FinishButton.Click += new EventHandler(FinishButton_Click);
+            acceptButton.Location = new System.Drawing.Point(537, 407);
+            acceptButton.Name = "acceptButton";
+            acceptButton.Size = new System.Drawing.Size(80, 25);
+            acceptButton.TabIndex = 7;
+            acceptButton.Text = "Finish";
+            acceptButton.UseVisualStyleBackColor = true;
+            acceptButton.Click += new EventHandler(acceptButton_Click);
             // 
-            // CancelButton
+            // cancelButton
             // 
-            CancelButton.Location = new System.Drawing.Point(451, 407);
-            CancelButton.Name = "CancelButton";
-            CancelButton.Size = new System.Drawing.Size(80, 25);
-            CancelButton.TabIndex = 6;
-            CancelButton.Text = "Cancel";
-            CancelButton.UseVisualStyleBackColor = true;
-            CancelButton.Click += new EventHandler(CancelButton_Click);
+            cancelButton.Location = new System.Drawing.Point(451, 407);
+            cancelButton.Name = "cancelButton";
+            cancelButton.Size = new System.Drawing.Size(80, 25);
+            cancelButton.TabIndex = 6;
+            cancelButton.Text = "Cancel";
+            cancelButton.UseVisualStyleBackColor = true;
+            cancelButton.Click += new EventHandler(cancelButton_Click);
             // 
             // Contents
             // 
@@ -110,17 +123,17 @@ namespace ManagerUI.PresentationLayer
             Contents.Size = new System.Drawing.Size(630, 400);
             Contents.TabIndex = 5;
             // 
-            // DialogHostForm
+            // DialogHost
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new System.Drawing.Size(624, 441);
-            Controls.Add(FinishButton);
-            Controls.Add(CancelButton);
+            Controls.Add(acceptButton);
+            Controls.Add(cancelButton);
             Controls.Add(Contents);
-            Name = "DialogHostForm";
+            Name = "DialogHost";
             StartPosition = FormStartPosition.CenterParent;
-            Text = "DialogHostForm";
+            Text = "DialogHost";
             ResumeLayout(false);
         }
     }
