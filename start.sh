@@ -1,12 +1,15 @@
 #!/usr/bin/env bash
-# Starts the program with the stand-ins it needs: builds both, starts the licence-manager stand-in on
-# 127.0.0.1 (a copy of stubs/LicenceManager/state.json, or the state file given in LICENCE_MANAGER_STATE),
-# runs ManagerUI (under Xvfb when there is no display) and stops the stand-in when the program ends.
+# Starts the program with the stand-ins it needs: builds them, starts on 127.0.0.1 the licence-manager
+# stand-in (a copy of stubs/LicenceManager/state.json, or the state file given in LICENCE_MANAGER_STATE)
+# and the licensing web-service stand-in (its state in the folder given in LICENSING_SERVICE_STATE, else
+# a new temporary one), runs ManagerUI (under Xvfb when there is no display) and stops the stand-ins when
+# the program ends.
 # Arguments are handed on to ManagerUI.exe.
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build 001_ManagerUI/ManagerUI.csproj -nologo -v q
 dotnet build stubs/LicenceManager/LicenceManager.csproj -nologo -v q
+dotnet build stubs/LicensingService/LicensingService.csproj -nologo -v q
 export MONO_IOMAP=all
 
 state=${LICENCE_MANAGER_STATE:-}
@@ -14,8 +17,10 @@ if [ -z "$state" ]; then
   state=$(mktemp --suffix=.json)
   cp stubs/LicenceManager/state.json "$state"
 fi
+service=${LICENSING_SERVICE_STATE:-$(mktemp -d)}
 mono stubs/LicenceManager/bin/Debug/net48/LicenceManager.exe --state "$state" --pipe LicenceManager --url http://127.0.0.1:5171/ & lm=$!
-trap 'kill $lm 2>/dev/null' EXIT
+mono stubs/LicensingService/bin/Debug/net48/LicensingService.exe --url http://127.0.0.1:55355/Service1.asmx --state "$service" & ls=$!
+trap 'kill $lm $ls 2>/dev/null' EXIT
 
 if [ -n "${DISPLAY:-}" ]; then
   mono 001_ManagerUI/bin/Debug/net48/ManagerUI.exe "$@"

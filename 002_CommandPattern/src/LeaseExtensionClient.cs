@@ -279,7 +279,7 @@ public class LeaseExtensionClient
             var cred = _authentication_handler.Handle(
                 new AuthenticateSessionQuery
                 {
-                    MachineId       = _machineId,
+                    MachineId       = (MachineId)_machineId,
                     UserCredentials = _creds
                 });
           

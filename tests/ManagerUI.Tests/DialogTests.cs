@@ -64,7 +64,7 @@ namespace ManagerUI.Tests
             var container = Program.Bootstrap();
             var command = container.GetInstance<ICommandProcessor>();
             using (new LicenceManagerStandIn(Features))
-            using (new ContextJson(@"{""hostid"":""1-2-3-4""}"))
+            using (new ContextJson(@"{""hostid"":""1-2-3-4"",""email"":""owner@example.org"",""password"":[1,2,3]}"))
             {
                 try
                 {
@@ -125,6 +125,7 @@ namespace ManagerUI.Tests
             var locale = container.GetInstance<AppLocaleContainer>()["RU"];
             var sink = new RecordingSink();
 
+            using (new ContextJson(@"{""hostid"":""1-2-3-4"",""email"":""owner@example.org"",""password"":[1,2,3]}"))
             using (var host = Open(container, "CreateKeyDialog", sink))
             {
                 var legend = locale.ManageLicencesControl.CreateKeyDialogLegend;

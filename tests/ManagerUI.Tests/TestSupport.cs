@@ -49,6 +49,58 @@ namespace ManagerUI.Tests
     }
 
     /// <summary>
+    /// Runs the licensing web-service stand-in (stubs/LicensingService) on loopback with a fresh
+    /// state folder; the program's Service1 is pointed at it.
+    /// </summary>
+    public sealed class LicensingServiceStandIn : IDisposable
+    {
+        private readonly Process _process;
+        public readonly string StateFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        public readonly string Url;
+
+        public LicensingServiceStandIn()
+        {
+            Directory.CreateDirectory(StateFolder);
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Url = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/Service1.asmx";
+            listener.Stop();
+
+            _process = Process.Start(new ProcessStartInfo("mono",
+                string.Format("\"{0}\" --url {1} --state \"{2}\"", Path.Combine(LicenceManagerStandIn.ProgramFolder, "LicensingService.exe"), Url, StateFolder))
+            { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            _process.StandardOutput.ReadLine();
+        }
+
+        /// <summary>
+        /// The last codeword the stand-in "mailed" to the address.
+        /// </summary>
+        public string Codeword(string email)
+        {
+            return File.ReadAllLines(Path.Combine(StateFolder, "mail.log"))
+                .Where(l => l.Contains("\tto=" + email + "\t")).Last().Split(new[] { "codeword=" }, StringSplitOptions.None)[1].Trim();
+        }
+
+        /// <summary>
+        /// The program's container with its web-service proxy pointed at the stand-in.
+        /// </summary>
+        public SimpleInjector.Container Bootstrap()
+        {
+            var container = Program.Bootstrap();
+            container.GetInstance<WebServiceClient.WebReference.Service1>().Url = Url;
+            return container;
+        }
+
+        public void Dispose()
+        {
+            if (_process.HasExited) throw new InvalidOperationException(_process.StandardError.ReadToEnd());
+            _process.Kill();
+            _process.WaitForExit();
+            Directory.Delete(StateFolder, true);
+        }
+    }
+
+    /// <summary>
     /// Writes context.json beside the program for one test.
     /// </summary>
     public sealed class ContextJson : IDisposable

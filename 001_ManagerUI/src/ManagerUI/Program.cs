@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Web.Services.Protocols;
 using System.Windows.Forms;
 using CommandPattern;
 using DataContracts;
@@ -8,7 +10,9 @@ using ManagerUI.Common.Query;
 using ManagerUI.DomainLayer;
 using ManagerUI.DomainLayer.QueryHandler;
 using ManagerUI.PresentationLayer;
+using WebServiceClient.WebReference;
 using SimpleInjector;
+using SimpleInjector.Diagnostics;
 
 namespace ManagerUI
 {
@@ -48,15 +52,22 @@ namespace ManagerUI
             var container = new Container();
             container.Options.ResolveUnregisteredConcreteTypes = true;
 
-            var assemblies = new[] { typeof(Program).Assembly };
-            container.Register(typeof(IQueryHandler<,>), assemblies);
-            container.Register(typeof(ICommandHandler<>), assemblies);
+            // The handlers of the program; the web-service client's own ones (WebServiceClient,
+            // LeaseExtensionClient) answer LeaseExtensionClient only.
+            container.Register(typeof(IQueryHandler<,>), ProgramHandlers(container, typeof(IQueryHandler<,>)));
+            container.Register(typeof(ICommandHandler<>), ProgramHandlers(container, typeof(ICommandHandler<>)));
 
+            container.RegisterDecorator(typeof(IQueryHandler<,>), typeof(SoapExceptionInQueryHandler<,>));
+            container.RegisterDecorator(typeof(ICommandHandler<>), typeof(SoapExceptionInCommandHandler<>));
             container.RegisterDecorator(typeof(IQueryHandler<,>), typeof(AnonymousRequestDecorator<,>));
             container.RegisterDecorator(typeof(ICommandHandler<>), typeof(AnonymousRequestDecorator<>));
             container.RegisterDecorator(typeof(IQueryHandler<,>), typeof(WebServiceRequestDecorator<,>));
             container.RegisterDecorator(typeof(ICommandHandler<>), typeof(WebServiceRequestDecorator<>));
             container.RegisterDecorator(typeof(ICommandHandler<>), typeof(DongleStateCommandHandlerDecorator<>));
+            container.RegisterDecorator(typeof(ICommandHandler<>), typeof(ElevatedPrivilegesRequestDecorator<>));
+            container.RegisterDecorator(typeof(IQueryHandler<,>), typeof(WebServiceCallExceptionHandler<,>));
+            container.RegisterDecorator(typeof(ICommandHandler<>), typeof(WebServiceCallExceptionHandler<>));
+            container.RegisterDecorator(typeof(IQueryHandler<GetOwnerCredentialsQuery, IOwnerCredentials>), typeof(ObserverGetOwnerCredentialsQueryHandler));
 
             container.RegisterInstance<IQueryProcessor>(new SimpleInjectorQueryProcessor(container));
             container.RegisterInstance<ICommandProcessor>(new SimpleInjectorCommandProcessor(container));
@@ -69,9 +80,22 @@ namespace ManagerUI
             container.RegisterInstance(locales);
             container.RegisterInstance<IDictionary<string, IAppLocaleStringtable>>(locales);
             container.Register<IDictionary<string, Func<object, Form>>, FormFactoryRegistrar>();
+            container.RegisterSingleton<Service1>(() => new Service1());
+            container.Register<IWebReferenceProvider, WebReferenceProvider>();
+            container.RegisterSingleton<IExceptionConverter<SoapException>, DefaultSoapExceptionConverter>();
             container.RegisterInstance<INamedPipeClient>(new NamedPipeSyncClient(Properties.Settings.Default.LicenceManagerPipeName, 2000));
 
+            // It takes the two credential handlers by their classes on purpose: preset, else asked.
+            container.GetRegistration(typeof(IQueryHandler<GetOwnerCredentialsQuery, IOwnerCredentials>)).Registration
+                .SuppressDiagnosticWarning(DiagnosticType.ShortCircuitedDependency, "reads the preset credentials, else asks");
+
             return container;
+        }
+
+        private static IEnumerable<Type> ProgramHandlers(Container container, Type handler)
+        {
+            return container.GetTypesToRegister(handler, new[] { typeof(Program).Assembly })
+                .Where(t => t.Namespace != null && t.Namespace.StartsWith("ManagerUI"));
         }
     }
 }

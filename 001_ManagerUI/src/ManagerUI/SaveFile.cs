@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using ManagerUI.WebReference;
+using WebServiceClient.WebReference;
 
 namespace ManagerUI
 {

@@ -1,5 +1,5 @@
 using ManagerUI.Common;
-using ManagerUI.WebReference;
+using WebServiceClient.WebReference;
 
 namespace ManagerUI
 {

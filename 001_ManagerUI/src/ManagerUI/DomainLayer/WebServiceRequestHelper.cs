@@ -44,11 +44,11 @@ namespace ManagerUI.DomainLayer
             }
         }
 
-        private void Initialize<TResult>(WebServiceRequest<TResult> request)
+        private void Initialize<TResult>(AnonymousWebServiceRequest<TResult> request)
         {
             if (request.MachineId == null)
             {
-                request.MachineId = _getMachineId.Handle() ?? DefaultMachineId();
+                request.MachineId = (MachineId)(_getMachineId.Handle() ?? DefaultMachineId());
             }
 
             if (string.IsNullOrEmpty(request.WebSessionToken))

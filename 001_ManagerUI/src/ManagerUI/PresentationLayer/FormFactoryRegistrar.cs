@@ -265,6 +265,26 @@ namespace ManagerUI.PresentationLayer
 
                   return frm;
               });
+			this.Add("ElevatedRightsControl",
+				o =>
+				{
+					// The argument is the 32-byte buffer the control fills with the codeword hash.
+					var hash = (byte[])o;
+
+					var loc = _getLocale.Handle();
+					var legend = _locales[loc].ElevatedRightsDialog;
+					var csr = new ControlSetterRegistrar();
+					var ctrl = new ElevatedRightsControl(legend, hash);
+					var frm = new DialogHost(ctrl);
+
+					csr.InitializeWith<IElevatedRightsControlLegend>(frm);
+					csr.InitializeWith<IElevatedRightsControlLegend>(ctrl);
+					frm.InitializeCustomSetters(csr);
+					ctrl.InitializeCustomSetters(csr);
+					csr.PopulateWith(legend);
+
+					return frm;
+				});
 			this.Add("AppInfoDialog",
 				o =>
 				{

@@ -2,10 +2,9 @@ using System;
 using ManagerUI.PresentationLayer;
 using ManagerUI.Common;
 using System.Windows.Forms;
-using CommandPattern.QueryHandlers;
 using ManagerUI.Common.Query;
 using CommandPattern.Commands;
-using ManagerUI.Common.Commands;
+using ManagerUI.Common.Command;
 
 namespace ManagerUI.PresentationLayer.FactoryHandler
 {
