@@ -22,8 +22,9 @@ mono stubs/LicenceManager/bin/Debug/net48/LicenceManager.exe --state "$state" --
 mono stubs/LicensingService/bin/Debug/net48/LicensingService.exe --url http://127.0.0.1:55355/Service1.asmx --state "$service" & ls=$!
 trap 'kill $lm $ls 2>/dev/null' EXIT
 
+cd 001_ManagerUI/bin/Debug/net48
 if [ -n "${DISPLAY:-}" ]; then
-  mono 001_ManagerUI/bin/Debug/net48/ManagerUI.exe "$@"
+  mono ManagerUI.exe "$@"
 else
-  xvfb-run -a mono 001_ManagerUI/bin/Debug/net48/ManagerUI.exe "$@"
+  xvfb-run -a mono ManagerUI.exe "$@"
 fi

@@ -151,6 +151,32 @@ namespace ManagerUI.Tests
         }
     }
 
+    /// <summary>
+    /// Answers each modal window that matches, once, when it opens.
+    /// </summary>
+    public sealed class ModalAnswerer : IDisposable
+    {
+        private readonly Timer _timer = new Timer { Interval = 50 };
+
+        public ModalAnswerer(Func<Form, bool> matches, Action<Form> answer)
+        {
+            var answered = new HashSet<Form>();
+            _timer.Tick += (s, e) =>
+            {
+                foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && matches(f) && answered.Add(f)).ToList())
+                {
+                    answer(form);
+                }
+            };
+            _timer.Start();
+        }
+
+        public void Dispose()
+        {
+            _timer.Dispose();
+        }
+    }
+
     public static class Ui
     {
         /// <summary>

@@ -14,16 +14,16 @@ namespace ManagerUI.Tests
 {
     public class WebServiceTests
     {
-        const string Email = "owner@example.org";
+        internal const string Email = "owner@example.org";
         const string ProductCode = "6F1C2A9E4B7D4E0C9A3F5B2D8C1E7A01";
-        const string Station = @"{""hostid"":""1-2-3-4""}";
+        internal const string Station = @"{""hostid"":""1-2-3-4""}";
 
-        static Control Find(Control form, string name)
+        internal static Control Find(Control form, string name)
         {
             return form.Controls.Find(name, true)[0];
         }
 
-        static string Accept(Form form, params string[] fieldsAndValues)
+        internal static string Accept(Form form, params string[] fieldsAndValues)
         {
             form.Show();
             for (int i = 0; i < fieldsAndValues.Length; i += 2)
@@ -33,7 +33,7 @@ namespace ManagerUI.Tests
                 .Concat(form.Controls.Find("FooterText", true)).Select(c => c.Text));
         }
 
-        static void Register(Container container, string password)
+        internal static void Register(Container container, string password)
         {
             using (var dialog = DialogTests.Open(container, "RegisterUserDialog", new DialogTests.RecordingSink()))
             {
@@ -44,7 +44,7 @@ namespace ManagerUI.Tests
         /// <summary>
         /// The login dialog as AskForCredentialsQuery opens it; the answer is its DialogResult and text.
         /// </summary>
-        static string LogIn(Container container, string password)
+        internal static string LogIn(Container container, string password)
         {
             var creds = new OwnerCredentials { Email = Email, PasswordHash = new byte[32] };
             using (var dialog = container.GetInstance<IQueryProcessor>().Process(new GetLoginDialogQuery { Creds = creds }))

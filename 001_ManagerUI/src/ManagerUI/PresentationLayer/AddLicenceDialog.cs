@@ -63,9 +63,10 @@ namespace ManagerUI.PresentationLayer
         private void on_accept_click(object sender, EventArgs e)
         {
             var code = productCodeBox.Text.Trim();
-            if (dongleBox.SelectedItem == null || code.Length == 0)
+            ProductCode parsed;
+            if (dongleBox.SelectedItem == null || !ProductCode.TryParse(code, out parsed))
             {
-                messageLabel.Text = string.Format("{0}: {1}", _legend.ErrorName, code.Length == 0 ? _legend.ProductCodeLabel : _legend.DongleLabel);
+                messageLabel.Text = string.Format("{0}: {1}", _legend.ErrorName, dongleBox.SelectedItem == null ? _legend.DongleLabel : _legend.ProductCodeLabel);
                 return;
             }
 

@@ -434,6 +434,7 @@ namespace ManagerUI.PresentationLayer
         private void InitializeOlv()
         {
             dongleView.SelectionChanged += dongleView_SelectionChanged;
+            dongleView.FormatRow += dongleView_FormatRow;
 
             dongleView.Scrollable = true;
 
@@ -844,7 +845,7 @@ namespace ManagerUI.PresentationLayer
                             DongleId = lic.DongleId
                         };
 
-                    if (!_commandProcessor.Process(unbindCmd))
+                    if (_commandProcessor.Process(unbindCmd))
                     {
                         KeyFile.Delete(lic.DongleId);
                         refresh();
