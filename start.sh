@@ -1,10 +1,10 @@
 #!/usr/bin/env bash
-# Starts the program with the stand-ins it needs: builds them, starts on 127.0.0.1 the licence-manager
-# stand-in (a copy of stubs/LicenceManager/state.json, or the state file given in LICENCE_MANAGER_STATE)
-# and the licensing web-service stand-in (its state in the folder given in LICENSING_SERVICE_STATE, else
-# a new temporary one), runs ManagerUI (under Xvfb when there is no display) and stops the stand-ins when
-# the program ends.
-# Arguments are handed on to ManagerUI.exe.
+# Starts the program with the stand-ins it needs: builds them, starts on 127.0.0.1 the licensing
+# web-service stand-in (its state in the folder given in LICENSING_SERVICE_STATE, else a new temporary
+# one) and, through the program's own /start mode and the system-service stand-in, the licence-manager
+# stand-in (a copy of stubs/LicenceManager/state.json, or the state file given in
+# LICENCE_MANAGER_STATE); runs ManagerUI (under Xvfb when there is no display) and stops the stand-ins
+# when the program ends. Arguments are handed on to ManagerUI.exe.
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build 001_ManagerUI/ManagerUI.csproj -nologo -v q
@@ -17,12 +17,15 @@ if [ -z "$state" ]; then
   state=$(mktemp --suffix=.json)
   cp stubs/LicenceManager/state.json "$state"
 fi
+export LICENCE_MANAGER_STATE=$state
+export LICENCE_MANAGER_EXE=$PWD/stubs/LicenceManager/bin/Debug/net48/LicenceManager.exe
 service=${LICENSING_SERVICE_STATE:-$(mktemp -d)}
-mono stubs/LicenceManager/bin/Debug/net48/LicenceManager.exe --state "$state" --pipe LicenceManager --url http://127.0.0.1:5171/ & lm=$!
 mono stubs/LicensingService/bin/Debug/net48/LicensingService.exe --url http://127.0.0.1:55355/Service1.asmx --state "$service" & ls=$!
-trap 'kill $lm $ls 2>/dev/null' EXIT
+pidfile=$PWD/stubs/LicenceManager/bin/Debug/net48/LicenceManager.pid
+trap 'kill $ls 2>/dev/null; [ -f "$pidfile" ] && kill "$(cat "$pidfile")" 2>/dev/null' EXIT
 
 cd 001_ManagerUI/bin/Debug/net48
+mono ManagerUI.exe /start </dev/null
 if [ -n "${DISPLAY:-}" ]; then
   mono ManagerUI.exe "$@"
 else

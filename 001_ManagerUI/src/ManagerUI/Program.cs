@@ -8,6 +8,7 @@ using DataContracts;
 using ManagerUI.Common;
 using ManagerUI.Common.Query;
 using ManagerUI.DomainLayer;
+using ManagerUI.DomainLayer.CommandHandler;
 using ManagerUI.DomainLayer.QueryHandler;
 using ManagerUI.PresentationLayer;
 using WebServiceClient.WebReference;
@@ -21,10 +22,46 @@ namespace ManagerUI
         [STAThread]
         static void Main(string[] args)
         {
+            if (args.Length > 0)
+            {
+                Environment.ExitCode = RunStartMode(Bootstrap(), args[0]);
+                return;
+            }
+
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
             Application.Run(CreateMainWindow(Bootstrap()));
+        }
+
+        /// <summary>
+        /// A console start mode instead of the window; its exit code.
+        /// </summary>
+        public static int RunStartMode(Container container, string argument)
+        {
+            var modes = new Dictionary<string, Type>(StringComparer.OrdinalIgnoreCase)
+            {
+                { "/update", typeof(SystemServiceUpdator) },
+                { "/uninstall", typeof(SystemServiceUninstaller) },
+                { "/cleanup", typeof(ApplicationExtensionCleanupHandler) },
+                { "/start", typeof(SystemServiceStarter) },
+            };
+            Type mode;
+            if (!modes.TryGetValue(argument, out mode))
+            {
+                Console.Error.WriteLine("Unknown argument {0}; the start modes are /update, /uninstall, /cleanup and /start.", argument);
+                return 2;
+            }
+            try
+            {
+                ((StartupCommandHandler)container.GetInstance(mode)).Handle();
+                return 0;
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(">> {0}", ex.GetCompositeMessage());
+                return 1;
+            }
         }
 
         /// <summary>
@@ -84,6 +121,16 @@ namespace ManagerUI
             container.Register<IWebReferenceProvider, WebReferenceProvider>();
             container.RegisterSingleton<IExceptionConverter<SoapException>, DefaultSoapExceptionConverter>();
             container.RegisterInstance<INamedPipeClient>(new NamedPipeSyncClient(Properties.Settings.Default.LicenceManagerPipeName, 2000));
+            container.RegisterInstance(ServiceExecutable.Instance);
+            container.RegisterSingleton<ISystemService>(() => Type.GetType("Mono.Runtime") != null
+                ? new SystemServiceStandIn.LicenceManagerService(Properties.Settings.Default.LicensingServiceName, ServiceExecutable.Instance, Properties.Settings.Default.LicenceManagerPipeName)
+                : new SystemServiceResolver().GetInstance(Properties.Settings.Default.LicensingServiceName));
+            container.RegisterInstance<Func<ISystemService>>(container.GetInstance<ISystemService>);
+            container.RegisterInitializer<DownloadServiceExecutableCommandHandler>(handler =>
+            {
+                handler.ServiceFileName = ServiceExecutable.Instance.Name;
+                handler.FilesToLoad = new List<CommandPattern.Queries.FileVersion> { new CommandPattern.Queries.FileVersion { Name = ServiceExecutable.Instance.Name } };
+            });
 
             // It takes the two credential handlers by their classes on purpose: preset, else asked.
             container.GetRegistration(typeof(IQueryHandler<GetOwnerCredentialsQuery, IOwnerCredentials>)).Registration

@@ -6,7 +6,7 @@ namespace ManagerUI.Common
   public static class ExceptionHandling
   {
     public static string GetCompositeMessage(
-      System.Exception ex)
+      this System.Exception ex)
     {
       // Inner messages already contained in the text gathered so far are skipped, so a wrapper
       // that repeats its cause's message does not print it twice.

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Collections.Generic;
 
 using ManagerUI.Common;
 using ManagerUI.Common.DataModel;
@@ -17,11 +18,11 @@ namespace ManagerUI.DomainLayer
         private readonly INamedPipeClient _pipe;
         private readonly Func<ISystemService> _getService;
         private readonly ICommandHandler<DeleteLicenceCommand> _deleter;
-        private readonly IQueryHandler<GetDongleStateQuery, DongleCollection> _getter;
+        private readonly IQueryHandler<GetDongleStateQuery, IList<IDongleModel>> _getter;
 
         public ApplicationExtensionCleanupHandler(INamedPipeClient pipe,
             Func<ISystemService> getService,
-            IQueryHandler<GetDongleStateQuery, DongleCollection> getter)
+            IQueryHandler<GetDongleStateQuery, IList<IDongleModel>> getter)
         {
             _pipe = pipe;
             _getService = getService;
@@ -47,13 +48,13 @@ namespace ManagerUI.DomainLayer
                 var dongles = _getter.Handle();
                 if (dongles != null)
                 {
-                    var licences = dongles.Where(x => x.IsSoftware);
+                    var licences = dongles.Where(x => x.Type == DongleType.DorritecSoftware);
                     if (licences.Count() > 0)
                     {
                         foreach (var l in licences)
                         {
-                            Console.WriteLine("Deleting licence {0} ", l.DongleUUID);
-                            _pipe.PassCommand("/remove " + l.DongleUUID);
+                            Console.WriteLine("Deleting licence {0} ", l.Number);
+                            _pipe.PassCommand("/remove " + l.Number);
                         }
                     }
                 }

@@ -20,13 +20,32 @@ namespace ManagerUI.DomainLayer
         public abstract void Handle();
         protected static bool ServiceExists(ISystemService svc)
         {
-            return ServiceController.GetServices(".")
-                .FirstOrDefault(x => x.ServiceName == svc.Name) != null;
+            return svc.Connect();
         }
         protected static string GetTargetFolder(ISystemService svc)
         {
            return svc.IsInstalled ? Path.GetDirectoryName(svc.Path.Replace("\"", "")) 
                : Directory.GetCurrentDirectory();
+        }
+        /// <summary>
+        /// Console.ReadKey; with the input redirected (a pipe, a file, no console) the answer on the
+        /// next line of the input: 'y' or 'n' as written, else 'n', also when the input has ended.
+        /// (Mono's ReadKey gives '\0' at once for redirected input; and with the input closed, Mono
+        /// reuses its handle for a file of its own, whose bytes are no answer.)
+        /// </summary>
+        protected static ConsoleKeyInfo ReadKey()
+        {
+            if (!Console.IsInputRedirected) return Console.ReadKey();
+            var line = (Console.ReadLine() ?? "n").Trim();
+            var answer = line.Equals("y", StringComparison.OrdinalIgnoreCase) ? line[0] : 'n';
+            return new ConsoleKeyInfo(answer, 0, false, false, false);
+        }
+        /// <summary>
+        /// Waits for a key only when there is a console to press it on.
+        /// </summary>
+        protected static void WaitForKey()
+        {
+            if (!Console.IsInputRedirected) Console.ReadKey();
         }
     }
 
@@ -101,7 +120,7 @@ namespace ManagerUI.DomainLayer
 					var query = new GetCommonBinariesQuery
 					{
 						// build a query from machine id we got on previous step
-						MachineId = machineId ?? new DataContracts.MachineId("0-0-0-0"),
+						MachineId = (DataContracts.MachineId)(machineId ?? new DataContracts.MachineId("0-0-0-0")),
 						// and from the file versions read from corresponding files
 						LocalFiles = new List<FileVersion>()
 					};
@@ -149,7 +168,7 @@ namespace ManagerUI.DomainLayer
 				finally
 				{
 					Console.WriteLine("Press any key to exit");
-					Console.ReadKey();
+					WaitForKey();
 					Environment.Exit(exitCode);
 				}
 			}

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Collections.Generic;
 
 using ManagerUI.Common;
 
@@ -14,14 +15,14 @@ namespace ManagerUI.DomainLayer
     public class SystemServiceUninstaller : StartupCommandHandler
     {
         private readonly Func<ISystemService> _getService;
-        private readonly IQueryHandler<GetDongleStateQuery, DongleCollection> _getter;
+        private readonly IQueryHandler<GetDongleStateQuery, IList<IDongleModel>> _getter;
         private readonly ICommandHandler<DeleteLicenceCommand> _deleter;
         private readonly ICommandHandler<UninstallSystemServiceCommand> _uninstaller;
 
         public SystemServiceUninstaller(
             Func<ISystemService> getService,
             IQueryHandler<GetDongleStateQuery, 
-            DongleCollection> getter,
+            IList<IDongleModel>> getter,
             ICommandHandler<DeleteLicenceCommand> deleter, 
             ICommandHandler<UninstallSystemServiceCommand> uninstaller)
         {
@@ -40,12 +41,12 @@ namespace ManagerUI.DomainLayer
 		private static char AskForYesNo()
 		{
 			Console.Write("Do you really want to proceed? (y/n) ");
-			var key         = Console.ReadKey();
+			var key         = ReadKey();
 			var input_char  = key.KeyChar;
 			while (!(input_char == 'Y' || input_char == 'y' || input_char == 'n' || input_char == 'N'))
 			{
 				Console.Write("\nPlease, specify your answer (y/n) ");
-				key = Console.ReadKey();
+				key = ReadKey();
 				input_char = key.KeyChar;
 			}
 			return input_char;
@@ -84,13 +85,13 @@ namespace ManagerUI.DomainLayer
 							throw new ApplicationException("Unable to read current state.");
 						}
 
-						var licenses = dongles.Where(x => x.IsSoftware);
+						var licenses = dongles.Where(x => x.Type == DongleType.DorritecSoftware);
 						var licenses_count = licenses.Count();
 						if (licenses_count > 0)
 						{
 							foreach (var l in licenses)
 							{
-								_deleter.Handle((long)l.DongleUUID);
+								_deleter.Handle(new DeleteLicenceCommand { DongleId = l.Number });
 							}
 							Console.WriteLine("\n>> Software keys removed successfully.");
 						}
@@ -118,7 +119,7 @@ namespace ManagerUI.DomainLayer
 				finally
 				{
 					Console.WriteLine("Press any key to exit");
-					Console.ReadKey();
+					WaitForKey();
 					Environment.Exit(result_code);
 				}
 			}

@@ -17,6 +17,7 @@ namespace ManagerUI.PresentationLayer.Options
     {
         private readonly ControlSetterRegistrar _setters;
         private readonly ICommandProcessor _command;
+        private readonly IQueryProcessor _query;
         private readonly IOutputSink _output;
 
         public MenuDialog(ControlSetterRegistrar registrar,
@@ -28,6 +29,7 @@ namespace ManagerUI.PresentationLayer.Options
         {
             _setters = registrar;
             _command = command;
+            _query = query;
             _output = sink;
 
             InitializeComponent();
@@ -42,6 +44,7 @@ namespace ManagerUI.PresentationLayer.Options
 
             pathBox.Text = execpath;
             portBox.Text = new Uri(new SettingsFile().load().mgrurl).Port.ToString();
+            ShowServiceStatus();
         }
 
         public void InitializeCustomSetters(IMenuDialogLegend legend)
@@ -56,6 +59,25 @@ namespace ManagerUI.PresentationLayer.Options
             try
             {
                 _command.Process(new SystemServiceCommand { Action = action });
+            }
+            catch (Exception ex)
+            {
+                _output.WriteLine("{0}", ex.Message);
+            }
+            ShowServiceStatus();
+        }
+
+        /// <summary>
+        /// The service's state shows in its buttons: Start while it is stopped, Stop while it runs,
+        /// neither when it is not installed.
+        /// </summary>
+        private void ShowServiceStatus()
+        {
+            try
+            {
+                var status = _query.Process(new GetSystemServiceStatusQuery());
+                WebServiceButtonStart.Enabled = status.IsInstalled && !status.IsRunning;
+                WebServiceButtonStop.Enabled = status.IsInstalled && status.IsRunning;
             }
             catch (Exception ex)
             {

@@ -51,6 +51,7 @@ namespace ManagerUI.PresentationLayer
             this.wizard.SelectedIndex = 0;
             this.wizard.Size = new System.Drawing.Size(476, 220);
             this.wizard.TabIndex = 0;
+            this.wizard.Selecting += new System.Windows.Forms.TabControlCancelEventHandler(this.wizard_Selecting);
             // 
             // aliasTab
             // 
@@ -87,6 +88,7 @@ namespace ManagerUI.PresentationLayer
             this.CheckBoxLabel.Location = new System.Drawing.Point(10, 112);
             this.CheckBoxLabel.Name = "CheckBoxLabel";
             this.CheckBoxLabel.TabIndex = 1;
+            this.CheckBoxLabel.CheckedChanged += new System.EventHandler(this.CheckBoxLabel_CheckedChanged);
             // 
             // AliasFooterLabel
             // 
@@ -114,6 +116,7 @@ namespace ManagerUI.PresentationLayer
             this.resultBox.Name = "resultBox";
             this.resultBox.Size = new System.Drawing.Size(440, 95);
             this.resultBox.TabIndex = 0;
+            this.resultBox.HorizontalScrollbar = true;
             // 
             // ResultFooterLabel
             // 
@@ -127,6 +130,7 @@ namespace ManagerUI.PresentationLayer
             this.acceptButton.Name = "acceptButton";
             this.acceptButton.Size = new System.Drawing.Size(110, 28);
             this.acceptButton.TabIndex = 1;
+            this.acceptButton.Click += new System.EventHandler(this.acceptButton_Click);
             // 
             // doneButton
             // 

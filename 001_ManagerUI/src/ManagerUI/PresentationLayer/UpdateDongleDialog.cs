@@ -160,16 +160,17 @@ namespace ManagerUI.PresentationLayer
 
                 var buffer = DownloadKey(dongle_id);
 
-                // An empty download writes nothing to the key, yet the success text below is still
-                // shown.
+                // An empty download writes nothing to the key and reports nothing.
                 if(buffer.Length != 0)
+                {
                     _grd.WriteKeys(dongle_id, buffer);
 
-                this.FooterText.Text = "Ключ успешно обновлен";
+                    this.FooterText.Text = "Ключ успешно обновлен";
 
-                var setter = _setters.GetValue("acceptButton");
-                setter.SetText(_legend.Done);
-                setter.SetOnClick(null);
+                    var setter = _setters.GetValue("acceptButton");
+                    setter.SetText(_legend.Done);
+                    setter.SetOnClick(null);
+                }
             }
             catch (Exception ex)
             {

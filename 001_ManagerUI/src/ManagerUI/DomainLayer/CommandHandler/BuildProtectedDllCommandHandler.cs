@@ -24,7 +24,7 @@ namespace ManagerUI.DomainLayer.CommandHandler
         {
 			if (provider == null) throw new ArgumentNullException("provider");
 			_provider = provider;
-            if (provider == null) throw new ArgumentNullException("path_resolver");
+            if (pathResolver == null) throw new ArgumentNullException("pathResolver");
             _pathResolver = pathResolver;
             _getService = getService;
         }

@@ -74,7 +74,7 @@ namespace ManagerUI.DomainLayer.CommandHandler
             }
             foreach (WebFileOutput wf in response)
             {
-                var targetDirectory = Directory.GetCurrentDirectory();
+                var targetDirectory = fileName;
                 var fullFilePath = Path.GetFullPath(Path.Combine(targetDirectory, wf.Name));
                 // A returned entry whose name resolves outside the current directory, such as
                 // ..\x.dll, is skipped and not written.

@@ -8,10 +8,17 @@ namespace ManagerUI.DomainLayer.QueryHandler
 {
     public class GetServiceExecutablePathQueryHandler : IQueryHandler<GetServiceExecutablePathQuery, string>
     {
+        private readonly ISystemService _service;
+
+        public GetServiceExecutablePathQueryHandler(ISystemService service)
+        {
+            _service = service;
+        }
+
         public string Handle(GetServiceExecutablePathQuery query)
         {
-            // Directory of this assembly's file, used as the service executable's folder.
-            return Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+            // The licence-manager service's executable.
+            return _service.Path;
         }
     }
 }

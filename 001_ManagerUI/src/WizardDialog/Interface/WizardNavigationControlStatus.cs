@@ -1,0 +1,8 @@
+namespace WizardDialog.Interface
+{
+    public enum WizardNavigationControlStatus
+    {
+        Disabled,
+        Enabled
+    }
+}

@@ -1,0 +1,9 @@
+namespace WizardDialog.Interface
+{
+    public enum WizardNavigationControlType
+    {
+        Previous,
+        Next,
+        Finish
+    }
+}

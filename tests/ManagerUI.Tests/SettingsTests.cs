@@ -1,0 +1,48 @@
+using System.Linq;
+using System.Windows.Forms;
+using CommandPattern;
+using ManagerUI.Common.Command;
+using ManagerUI.PresentationLayer;
+using ManagerUI.PresentationLayer.Options;
+using Xunit;
+
+namespace ManagerUI.Tests
+{
+    public class SettingsTests
+    {
+        [Fact]
+        public void TheSettingsDialogSwitchesTheLanguageAndEveryCaptionFollows()
+        {
+            var container = Program.Bootstrap();
+            var en = container.GetInstance<AppLocaleContainer>()["EN"].MainForm;
+            try
+            {
+                using (new MessageBoxCloser())
+                using (var window = Program.CreateMainWindow(container))
+                {
+                    window.Show();
+                    using (new ModalAnswerer(f => f is MenuDialog, f =>
+                    {
+                        var locales = (ComboBox)f.Controls.Find("localeBox", true)[0];
+                        locales.SelectedItem = locales.Items.Cast<AppLocale>().Single(l => l.Code == "EN");
+                        ((Button)f.Controls.Find("acceptButton", true)[0]).PerformClick();
+                    }))
+                    {
+                        Ui.Field<ToolStripMenuItem>(window, "Tools_Settings").PerformClick();
+                    }
+
+                    Assert.Equal(en.Tools_Settings, Ui.Field<ToolStripMenuItem>(window, "Tools_Settings").Text);
+                    Assert.Equal(en.RefreshButton, Ui.Field<Button>(window, "RefreshButton").Text);
+                    Assert.Equal(en.ConsoleButtonShow, Ui.Field<Button>(window, "hideConsoleButton").Text);
+                    Assert.Equal(container.GetInstance<AppLocaleContainer>()["EN"].MainViewControl.DongleProductColumn,
+                        Ui.Field<ColumnHeader>(Ui.Field<Panel>(window, "view_panel").Controls[0], "DongleProductColumn").Text);
+                }
+            }
+            finally
+            {
+                container.GetInstance<ICommandProcessor>().Process(new SetLocaleCommand { Locale = "RU" });
+                System.IO.File.Delete(System.IO.Path.Combine(LicenceManagerStandIn.ProgramFolder, "settings.json"));
+            }
+        }
+    }
+}
