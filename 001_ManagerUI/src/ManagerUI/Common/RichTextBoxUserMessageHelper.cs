@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -8,6 +9,14 @@ namespace ManagerUI.Common
     public static void SetHtml(ref RichTextBox richTextBox, string htmlText)
     {
       richTextBox.Clear();
+
+      // Mono's WebBrowser has no HTML engine here and never loads the document: there the text of
+      // the HTML is shown without its markup.
+      if (Type.GetType("Mono.Runtime") != null)
+      {
+        richTextBox.Text = System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Replace(htmlText.Replace("</p>", "\n"), "<[^>]*>", ""));
+        return;
+      }
 
       WebBrowser browser = new WebBrowser();
       browser.DocumentText = htmlText;
