@@ -1,0 +1,9 @@
+namespace ManagerUI.Common
+{
+    /// <summary>
+    /// A station connected to the licence manager.
+    /// </summary>
+    public interface IStationModel
+    {
+    }
+}
