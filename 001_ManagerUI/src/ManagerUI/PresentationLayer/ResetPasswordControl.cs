@@ -156,22 +156,5 @@ namespace ManagerUI.PresentationLayer
             statusLabel.ForeColor = Color.FromArgb(64, 64, 64);
             statusLabel.Text = text;
         }
-
-        /// <summary>
-        /// One input, its rule and the message shown when the rule fails ("Label: Description").
-        /// </summary>
-        private class FieldCheck
-        {
-            public readonly TextBox Box;
-            public readonly TextBoxValidator Validator;
-            public readonly string Message;
-
-            public FieldCheck(TextBox box, ISpecification<string> rule, TextBoxLegend legend)
-            {
-                Box = box;
-                Validator = new TextBoxValidator(box, rule);
-                Message = string.Format("{0}: {1}", legend.Label, legend.Description);
-            }
-        }
     }
 }
