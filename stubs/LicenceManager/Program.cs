@@ -1,7 +1,7 @@
 // Stand-in for the local licence-manager service, for development and tests.
 // Serves GET /keys and GET /features over HTTP and the named-pipe commands, all from its state file,
 // which it reads again on every request.
-//   mono LicenceManager.exe --state <state.json> --pipe <pipeName> --url http://127.0.0.1:5171/
+//   mono LicenceManager.exe --state <state.json> --pipe <pipeName> --url http://127.0.0.1:5171/ [--context <the program's context.json>]
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -58,6 +58,14 @@ namespace LicenceManager
     }
 
     [DataContract]
+    public class Context
+    {
+        [DataMember] public string email { get; set; }
+        [DataMember] public byte[] password { get; set; }
+        [DataMember] public string hostid { get; set; }
+    }
+
+    [DataContract]
     public class State
     {
         [DataMember] public List<Key> keys { get; set; }
@@ -73,17 +81,19 @@ namespace LicenceManager
 
         static int Main(string[] args)
         {
-            string pipe = null, url = null;
+            string pipe = null, url = null, context = null;
             for (int i = 0; i + 1 < args.Length; i += 2) {
                 if (args[i] == "--state") _stateFile = args[i + 1];
                 else if (args[i] == "--pipe") pipe = args[i + 1];
                 else if (args[i] == "--url") url = args[i + 1];
+                else if (args[i] == "--context") context = args[i + 1];
             }
             if (_stateFile == null || pipe == null || url == null) {
                 Console.Error.WriteLine("usage: LicenceManager.exe --state <state.json> --pipe <pipeName> --url http://127.0.0.1:5171/");
                 return 2;
             }
             if (!url.EndsWith("/")) url += "/";
+            if (context != null) WriteFingerprint(context);
 
             var listener = new HttpListener();
             listener.Prefixes.Add(url);
@@ -175,6 +185,17 @@ namespace LicenceManager
             if (command == "/path") return state.path ?? string.Empty;
             if (command == "tcp" || command == "web" || command == "lic") return "StateUpdated";
             return "unknown command";
+        }
+
+        // The manager computes this station's fingerprint and leaves it for the program in its
+        // context.json (hostid); here it is the machine's id, else its name.
+        static void WriteFingerprint(string contextFile)
+        {
+            var serializer = new DataContractJsonSerializer(typeof(Context));
+            var context = File.Exists(contextFile) ? (Context)serializer.ReadObject(new MemoryStream(File.ReadAllBytes(contextFile))) : new Context();
+            if (context.hostid != null) return;
+            context.hostid = File.Exists("/etc/machine-id") ? File.ReadAllText("/etc/machine-id").Trim().ToUpperInvariant() : Environment.MachineName.ToUpperInvariant();
+            File.WriteAllBytes(contextFile, ToJson(context));
         }
 
         static State Load()

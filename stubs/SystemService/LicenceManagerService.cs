@@ -4,7 +4,7 @@
 // stand-in (stubs/LicenceManager) as the service:
 //   installed  = its executable exists: the program's LicenceManagerPath setting (which the installer writes),
 //                else the environment variable LICENCE_MANAGER_EXE;
-//   Start      = mono <executable> --state <state> --pipe <LicenceManagerPipeName> --url http://127.0.0.1:<port>/
+//   Start      = mono <executable> --state <state> --pipe <LicenceManagerPipeName> --url http://127.0.0.1:<port>/ --context <program folder>/context.json
 //                (the port of settings.json's mgrurl; the state file is LICENCE_MANAGER_STATE, else state.json
 //                beside the executable; its output goes to <service>.log beside the executable);
 //   Stop       = kill that process;
@@ -100,8 +100,8 @@ namespace SystemServiceStandIn
                 // sh execs mono, so the process started is mono itself; its streams go to the log, not to the
                 // streams of this program, which may end long before the service.
                 var start = new ProcessStartInfo("/bin/sh", "-c " +
-                    Quote("exec mono \"$0\" --state \"$1\" --pipe \"$2\" --url \"$3\" </dev/null >>\"$4\" 2>&1") + " " +
-                    string.Join(" ", new[] { Path, StateFile, _pipeName, Url(), log }.Select(Quote)))
+                    Quote("exec mono \"$0\" --state \"$1\" --pipe \"$2\" --url \"$3\" --context \"$5\" </dev/null >>\"$4\" 2>&1") + " " +
+                    string.Join(" ", new[] { Path, StateFile, _pipeName, Url(), log, System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "context.json") }.Select(Quote)))
                 {
                     UseShellExecute = false
                 };
