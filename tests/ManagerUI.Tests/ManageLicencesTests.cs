@@ -26,7 +26,7 @@ namespace ManagerUI.Tests
             var legend = container.GetInstance<AppLocaleContainer>()["RU"].ManageLicencesControl;
             var query = container.GetInstance<IQueryProcessor>();
             var frame = new ManageLicencesFrame(legend, query.Process(new GetOwnerCredentialsQuery()), query, container.GetInstance<ICommandProcessor>(), new DialogTests.RecordingSink());
-            new HostForm(frame, legend).Show();
+            new HostForm(frame, legend) { Width = frame.Width }.Show();
             Assert.True(Ui.WaitFor(() => frame.Enabled));
             return frame;
         }
@@ -97,37 +97,61 @@ namespace ManagerUI.Tests
         }
 
         [Fact]
-        public void BindingIsRefusedByTheServiceAndUnbindingRemovesTheBinding()
+        public void TheRefreshButtonIsInsideTheWindowAndReloadsTheList()
         {
             using (var service = new LicensingServiceStandIn())
             using (new LicenceManagerStandIn(@"{""keys"":[],""features"":[]}"))
             using (new ContextJson(WebServiceTests.Station))
             {
                 var container = LoggedIn(service);
-                Assert.True(container.GetInstance<ICommandProcessor>().Process(new CreateLicenceCommand { ProductCode = KeyCode }));
                 var frame = Open(container);
+                var button = Ui.Field<Button>(frame, "refreshButton");
+                var bounds = frame.Parent.RectangleToClient(button.RectangleToScreen(button.ClientRectangle));
+                Assert.True(frame.Parent.ClientRectangle.Contains(bounds), bounds + " outside the panel " + frame.Parent.ClientRectangle);
+                Assert.True(frame.FindForm().ClientRectangle.Contains(frame.FindForm().RectangleToClient(button.RectangleToScreen(button.ClientRectangle))));
+
+                Assert.Empty(Rows(frame));
+                Assert.True(container.GetInstance<ICommandProcessor>().Process(new CreateLicenceCommand { ProductCode = KeyCode }));
+                Click(frame, "refreshButton");
+                Assert.True(Ui.WaitFor(() => Rows(frame).Any(r => r.StartsWith("30001"))));
+            }
+        }
+
+        [Fact]
+        public void ARefusedBindOrUnbindIsShownAndTheFrameStaysUsable()
+        {
+            using (var service = new LicensingServiceStandIn())
+            using (new LicenceManagerStandIn(@"{""keys"":[],""features"":[]}"))
+            using (new ContextJson(WebServiceTests.Station))
+            using (new MessageBoxCloser())
+            {
+                var container = LoggedIn(service);
+                Assert.True(container.GetInstance<ICommandProcessor>().Process(new CreateLicenceCommand { ProductCode = KeyCode }));
+                var licences = Path.Combine(service.StateFolder, "licences.json");
+                File.WriteAllText(licences, System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(licences), "\"stationFprint\": *(null|\"\")", "\"stationFprint\": \"9-9-9-9\""));
+                var frame = Open(container);
+                var sink = Ui.Field<DialogTests.RecordingSink>(frame, "_defaultOutput");
                 var view = Ui.Field<ObjectListView>(frame, "dongleView");
 
                 view.SelectedObject = view.Objects.Cast<object>().First();
-                var refusal = Assert.Throws<ApplicationException>(() => Ui.Field<Button>(frame, "bindButton").PerformClick());
-                Assert.Contains("refused", refusal.Message);
+                Click(frame, "bindButton");
+                Assert.Contains(sink.Lines, l => l.Contains("refused"));
 
-                var licences = Path.Combine(service.StateFolder, "licences.json");
-                File.WriteAllText(licences, System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(licences), "\"stationFprint\": *(null|\"\")", "\"stationFprint\": \"1-2-3-4\""));
-                Click(frame, "refreshButton");
-                Assert.Contains(Rows(frame), r => r.Contains("1/1"));
-
-                using (new ModalAnswerer(f => f is DialogHost, f =>
+                foreach (var codeword in new[] { Guid.NewGuid().ToString(), null })
                 {
-                    WebServiceTests.Accept(f, "codeInput", service.Codeword(WebServiceTests.Email));
-                    ((Button)WebServiceTests.Find(f, "acceptButton")).PerformClick();
-                }))
-                {
-                    view.SelectedObject = view.Objects.Cast<object>().First();
-                    Click(frame, "unbindButton");
+                    using (new ModalAnswerer(f => f is DialogHost, f =>
+                    {
+                        WebServiceTests.Accept(f, "codeInput", codeword ?? service.Codeword(WebServiceTests.Email));
+                        ((Button)WebServiceTests.Find(f, "acceptButton")).PerformClick();
+                    }))
+                    {
+                        view.SelectedObject = view.Objects.Cast<object>().First();
+                        Click(frame, "unbindButton");
+                    }
                 }
+                Assert.Contains(sink.Lines, l => l.Contains("Codeword not accepted"));
                 Assert.True(Ui.WaitFor(() => Rows(frame).Any(r => r.StartsWith("30001") && r.EndsWith("0/1"))));
-                Assert.DoesNotContain("1-2-3-4", File.ReadAllText(licences));
+                Assert.DoesNotContain("9-9-9-9", File.ReadAllText(licences));
             }
         }
     

@@ -18,6 +18,9 @@ namespace ManagerUI.PresentationLayer
 
             Contents.Controls.Add(contents);
             Contents.ResumeLayout(false);
+            // Under Mono an auto-sized form leaves its docked panel as designed, so both take the
+            // hosted control's size when the form loads.
+            Load += (sender, e) => ClientSize = Contents.Size = contents.Size;
 
             // The caption set supplies the window title.
             Text = legend.Form;

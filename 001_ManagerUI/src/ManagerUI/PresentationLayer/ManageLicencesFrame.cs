@@ -787,43 +787,51 @@ namespace ManagerUI.PresentationLayer
         /// </summary>
         private void bindButton_Click(object sender, EventArgs e)
         {
-            if (dongleView.SelectedObject is ManageLicencesLicenceViewModel)
+            try
             {
-                var lic = (ManageLicencesLicenceViewModel)dongleView.SelectedObject;
-
-                var machine = _queryProcessor.Process<IMachineId>(new GetMachineIdQuery());
-
-                // If the licence is already bound to this machine, only the licence file is
-                // written. That happens only when GetDongleListQuery has no key with this number;
-                // otherwise the click does nothing.
-                if (lic.StationFprint == machine.Value)
+                if (dongleView.SelectedObject is ManageLicencesLicenceViewModel)
                 {
-                    var keyInfo = _queryProcessor.Process<IEnumerable<IDongleModel>>(new GetDongleListQuery())
-                                                 .FirstOrDefault(x => (long)x.Number == lic.DongleId);
-                    if (keyInfo == null)
-                    {
-                        KeyFile.Save(PublishLicenceFile(lic.DongleId));
+                    var lic = (ManageLicencesLicenceViewModel)dongleView.SelectedObject;
 
-                        refresh();
-                        _commandProcessor.Process(new RefreshDonglesCommand());
+                    var machine = _queryProcessor.Process<IMachineId>(new GetMachineIdQuery());
+
+                    // If the licence is already bound to this machine, only the licence file is
+                    // written. That happens only when GetDongleListQuery has no key with this number;
+                    // otherwise the click does nothing.
+                    if (lic.StationFprint == machine.Value)
+                    {
+                        var keyInfo = _queryProcessor.Process<IEnumerable<IDongleModel>>(new GetDongleListQuery())
+                                                     .FirstOrDefault(x => (long)x.Number == lic.DongleId);
+                        if (keyInfo == null)
+                        {
+                            KeyFile.Save(PublishLicenceFile(lic.DongleId));
+
+                            refresh();
+                            _commandProcessor.Process(new RefreshDonglesCommand());
+                        }
+                    }
+                    else
+                    {
+                        // The file is published and saved only when the bind command returns true. All
+                        // of this runs synchronously on the UI thread.
+                        if (BindLicence(lic.DongleId))
+                        {
+                            KeyFile.Save(PublishLicenceFile(lic.DongleId));
+
+                            refresh();
+                            _commandProcessor.Process(new RefreshDonglesCommand());
+                        }
                     }
                 }
                 else
                 {
-                    // The file is published and saved only when the bind command returns true. All
-                    // of this runs synchronously on the UI thread.
-                    if (BindLicence(lic.DongleId))
-                    {
-                        KeyFile.Save(PublishLicenceFile(lic.DongleId));
-
-                        refresh();
-                        _commandProcessor.Process(new RefreshDonglesCommand());
-                    }
+                    _state.ChangeState(null);
                 }
             }
-            else
+            catch (Exception ex)
             {
-                _state.ChangeState(null);
+                // A refused request is shown like the other failures; the frame stays usable.
+                _output.WriteLine(ex.Message);
             }
         }
 
@@ -833,29 +841,36 @@ namespace ManagerUI.PresentationLayer
         /// </summary>
         private void unbindButton_Click(object sender, EventArgs e)
         {
-            if (dongleView.SelectedObject is ManageLicencesLicenceViewModel)
+            try
             {
-                var lic = (ManageLicencesLicenceViewModel)dongleView.SelectedObject;
-                if (!string.IsNullOrEmpty(lic.StationFprint))
+                if (dongleView.SelectedObject is ManageLicencesLicenceViewModel)
                 {
-                    var unbindCmd =
-                        new UnbindLicenceCommand
-                        {
-                            Licence = new Licence { DongleId = lic.DongleId },
-                            DongleId = lic.DongleId
-                        };
-
-                    if (_commandProcessor.Process(unbindCmd))
+                    var lic = (ManageLicencesLicenceViewModel)dongleView.SelectedObject;
+                    if (!string.IsNullOrEmpty(lic.StationFprint))
                     {
-                        KeyFile.Delete(lic.DongleId);
-                        refresh();
-                        _commandProcessor.Process(new RefreshDonglesCommand());
+                        var unbindCmd =
+                            new UnbindLicenceCommand
+                            {
+                                Licence = new Licence { DongleId = lic.DongleId },
+                                DongleId = lic.DongleId
+                            };
+
+                        if (_commandProcessor.Process(unbindCmd))
+                        {
+                            KeyFile.Delete(lic.DongleId);
+                            refresh();
+                            _commandProcessor.Process(new RefreshDonglesCommand());
+                        }
                     }
                 }
+                else
+                {
+                    _state.ChangeState(null);
+                }
             }
-            else
+            catch (Exception ex)
             {
-                _state.ChangeState(null);
+                _output.WriteLine(ex.Message);
             }
         }
 
