@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CommandPattern;
 using CommandPattern.Commands;
@@ -95,11 +96,27 @@ namespace ManagerUI.Tests
                 {
                     Accept(dialog, "emailInput", Email);
                 }
-                using (var dialog = container.GetInstance<IQueryProcessor>().Process(new GetResetPasswordDialogQuery { Email = Email }))
+                // The reset dialog is reached through the login dialog's link, clicked where its text is.
+                var reset = new System.Collections.Generic.List<string>();
+                using (var login = container.GetInstance<IQueryProcessor>().Process(new GetLoginDialogQuery { Creds = new OwnerCredentials { Email = Email, PasswordHash = new byte[32] } }))
+                using (new ModalAnswerer(f => f.Controls.Find("codewordInput", true).Any(), f =>
                 {
-                    var legend = container.GetInstance<ManagerUI.PresentationLayer.AppLocaleContainer>()["RU"].ResetPasswordDialog;
-                    Assert.Contains(legend.MessageSent, Accept(dialog, "codewordInput", service.Codeword(Email), "passwordInput", "secret-2", "repeatPasswordInput", "secret-2"));
+                    reset.Add(Find(f, "emailInput").Text);
+                    reset.Add(Accept(f, "codewordInput", service.Codeword(Email), "passwordInput", "secret-2", "repeatPasswordInput", "secret-2"));
+                    f.Close();
+                }))
+                {
+                    login.Show();
+                    Find(login, "loginInput").Text = Email;
+                    var link = (LinkLabel)Find(login, "RestorePasswordLabel");
+                    var at = new MouseEventArgs(MouseButtons.Left, 1, TextRenderer.MeasureText(link.Text, link.Font).Width / 2, link.Height / 2, 0);
+                    foreach (var handler in new[] { "OnMouseDown", "OnMouseUp" })
+                        link.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(MouseEventArgs) }, null).Invoke(link, new object[] { at });
                 }
+                var legend = container.GetInstance<ManagerUI.PresentationLayer.AppLocaleContainer>()["RU"].ResetPasswordDialog;
+                Assert.Equal(2, reset.Count);
+                Assert.Equal(Email, reset[0]);
+                Assert.Contains(legend.MessageSent, reset[1]);
 
                 Assert.StartsWith("None|", LogIn(container, "secret-1"));
                 Assert.StartsWith("OK|", LogIn(container, "secret-2"));

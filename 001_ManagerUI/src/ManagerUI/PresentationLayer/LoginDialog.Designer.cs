@@ -77,7 +77,7 @@ namespace ManagerUI.PresentationLayer
             this.RestorePasswordLabel.Size = new System.Drawing.Size(250, 20);
             this.RestorePasswordLabel.TabIndex = 4;
             this.RestorePasswordLabel.TabStop = true;
-            this.RestorePasswordLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.RestorePasswordLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.RestorePasswordLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.RestorePasswordLabel_LinkClicked);
             // 
             // messageLabel
