@@ -1,3 +1,6 @@
+using System;
+using System.Configuration;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CommandPattern;
@@ -43,6 +46,41 @@ namespace ManagerUI.Tests
                 container.GetInstance<ICommandProcessor>().Process(new SetLocaleCommand { Locale = "RU" });
                 System.IO.File.Delete(System.IO.Path.Combine(LicenceManagerStandIn.ProgramFolder, "settings.json"));
             }
+        }
+
+        /// <summary>
+        /// In a domain where ManagerUI.exe is the entry assembly and its config the configuration
+        /// file, as when the program runs: what the program saves is read back from disk.
+        /// </summary>
+        [Fact]
+        public void TheLanguageAndTheLicenceManagersPathAreReadBackFromDisk()
+        {
+            var folder = LicenceManagerStandIn.ProgramFolder;
+            var domain = AppDomain.CreateDomain("ManagerUI", null, new AppDomainSetup { ApplicationBase = folder, ConfigurationFile = Path.Combine(folder, "ManagerUI.exe.config") });
+            try
+            {
+                domain.ExecuteAssembly(Path.Combine(folder, "ManagerUI.exe"), new[] { "/none" });
+                domain.DoCallBack(SaveAndReadBack);
+                Assert.Equal("RU|/opt/manager/LicenceManager.exe EN|/opt/manager/LicenceManager.exe", domain.GetData("read"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        static void SaveAndReadBack()
+        {
+            var commands = Program.Bootstrap().GetInstance<ICommandProcessor>();
+            var settings = (ApplicationSettingsBase)typeof(Program).Assembly.GetType("ManagerUI.Properties.Settings").GetProperty("Default").GetValue(null);
+            ServiceExecutable.Instance.Path = "/opt/manager/LicenceManager.exe";
+            settings.Reload();
+            var read = settings["UILocale"] + "|" + settings["LicenceManagerPath"];
+            commands.Process(new SetLocaleCommand { Locale = "EN" });
+            settings.Reload();
+            AppDomain.CurrentDomain.SetData("read", read + " " + settings["UILocale"] + "|" + settings["LicenceManagerPath"]);
+            commands.Process(new SetLocaleCommand { Locale = "RU" });
+            ServiceExecutable.Instance.Path = "";
         }
     }
 }
