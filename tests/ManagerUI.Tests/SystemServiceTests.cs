@@ -168,6 +168,25 @@ namespace ManagerUI.Tests
         }
 
         [Fact]
+        public void TheUninstallersKeyDeletionRemovesASoftwareKeyOnlyWhenConfirmed()
+        {
+            using (var manager = new LicenceManagerStandIn(State.Replace("{path}", "").Replace("{ext}", "")))
+            {
+                var deleter = Program.Bootstrap().GetInstance<CommandPattern.ICommandHandler<ManagerUI.Common.Command.DeleteLicenceCommand>>();
+                foreach (var answer in new[] { DialogResult.No, DialogResult.Yes })
+                {
+                    using (new ModalAnswerer(f => f.GetType().Name.Contains("MessageBox"), f =>
+                        f.Controls.OfType<Button>().Single(b => b.Text == answer.ToString()).PerformClick()))
+                    {
+                        Assert.Equal(answer == DialogResult.Yes, deleter.Handle(new ManagerUI.Common.Command.DeleteLicenceCommand { DongleId = 10012 }));
+                    }
+                    Assert.Equal(answer == DialogResult.No, File.ReadAllText(manager.StateFile).Contains("10012"));
+                }
+                Assert.Contains("20345", File.ReadAllText(manager.StateFile));
+            }
+        }
+
+        [Fact]
         public void TheStarterInstallsTheServiceFromTheServerWhenItIsMissingAndStartsIt()
         {
             using (var service = new ServiceFolder())
