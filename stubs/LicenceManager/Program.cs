@@ -183,7 +183,6 @@ namespace LicenceManager
             }
             if (command == "/find_ext") return string.IsNullOrEmpty(state.ext) ? "unknown command: no extension" : state.ext;
             if (command == "/path") return state.path ?? string.Empty;
-            if (command == "tcp" || command == "web" || command == "lic") return "StateUpdated";
             return "unknown command";
         }
 

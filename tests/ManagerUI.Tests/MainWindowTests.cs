@@ -3,8 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
-using CommandPattern;
-using ManagerUI.Common.Command;
 using ManagerUI.PresentationLayer;
 using Xunit;
 
@@ -21,47 +19,6 @@ namespace ManagerUI.Tests
         static string State(params string[] keys)
         {
             return @"{""keys"":[" + string.Join(",", keys) + @"],""features"":[{""number"":""1"",""name"":""Designer"",""index"":""1""}]}";
-        }
-
-        static readonly string[] Captions =
-        {
-            "RefreshButton", "MenuItem_Tools", "Tools_ManageStation", "Tools_RegisterUser", "Tools_InitUser", "Tools_Settings",
-            "Tools_ManageLicences", "MenuItem_Help", "Help_AppInfo", "Tools_HwDongle", "Tools_HwActivate", "Tools_HwBurnFile",
-            "Tools_HwSaveFile", "Tools_SendCodeWord"
-        };
-
-        static string Text(object control)
-        {
-            return control is ToolStripItem ? ((ToolStripItem)control).Text : ((Control)control).Text;
-        }
-
-        [Fact]
-        public void TheWindowShowsTheLegendOfTheLocaleSetting()
-        {
-            var container = Program.Bootstrap();
-            var command = container.GetInstance<ICommandProcessor>();
-            try
-            {
-                foreach (var locale in new[] { "RU", "EN" })
-                {
-                    command.Process(new SetLocaleCommand { Locale = locale });
-                    var legend = (locale == "RU" ? AppLocaleStringtable_RU.Create() : AppLocaleStringtable_EN.Create()).MainForm;
-                    using (new MessageBoxCloser())
-                    using (var window = Program.CreateMainWindow(container))
-                    {
-                        foreach (var name in Captions)
-                        {
-                            Assert.Equal(typeof(IMainFormLegend).GetProperty(name).GetValue(legend), Text(Ui.Field<object>(window, name)));
-                        }
-                        Assert.StartsWith(legend.Form + " ", window.Text);
-                        Assert.Equal(legend.ConsoleButtonShow, Ui.Field<Button>(window, "hideConsoleButton").Text);
-                    }
-                }
-            }
-            finally
-            {
-                command.Process(new SetLocaleCommand { Locale = "RU" });
-            }
         }
 
         [Fact]

@@ -247,9 +247,7 @@ namespace ManagerUI.PresentationLayer.Hardware
                 var accept = _setters.GetValue("acceptButton");
                 accept.SetEnabled(true);
                 accept.SetOnClick(null);
-                // The EN legend has no Done text; the button then keeps its caption.
-                if (!string.IsNullOrEmpty(_legend.Done))
-                    accept.SetText(_legend.Done);
+                accept.SetText(_legend.Done);
             }
             catch (Exception ex)
             {

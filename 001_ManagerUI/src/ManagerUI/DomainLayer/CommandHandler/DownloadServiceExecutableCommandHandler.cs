@@ -76,7 +76,7 @@ namespace ManagerUI.DomainLayer.CommandHandler
             {
                 var targetDirectory = fileName;
                 var fullFilePath = Path.GetFullPath(Path.Combine(targetDirectory, wf.Name));
-                // A returned entry whose name resolves outside the current directory, such as
+                // A returned entry whose name resolves outside the target folder, such as
                 // ..\x.dll, is skipped and not written.
                 if (!IsInsideFolder(targetDirectory, fullFilePath))
                 {
