@@ -106,9 +106,9 @@ namespace ManagerUI.Tests
                 var container = LoggedIn(service);
                 var frame = Open(container);
                 var button = Ui.Field<Button>(frame, "refreshButton");
-                var bounds = frame.Parent.RectangleToClient(button.RectangleToScreen(button.ClientRectangle));
-                Assert.True(frame.Parent.ClientRectangle.Contains(bounds), bounds + " outside the panel " + frame.Parent.ClientRectangle);
-                Assert.True(frame.FindForm().ClientRectangle.Contains(frame.FindForm().RectangleToClient(button.RectangleToScreen(button.ClientRectangle))));
+                var onScreen = button.RectangleToScreen(button.ClientRectangle);
+                foreach (var area in new Control[] { frame.Parent, frame.FindForm() })
+                    Assert.True(area.ClientRectangle.Contains(area.RectangleToClient(onScreen)), area.RectangleToClient(onScreen) + " outside " + area.ClientRectangle);
 
                 Assert.Empty(Rows(frame));
                 Assert.True(container.GetInstance<ICommandProcessor>().Process(new CreateLicenceCommand { ProductCode = KeyCode }));
