@@ -124,11 +124,17 @@ namespace ManagerUI.Tests
                 using (var host = DialogTests.Open(container, "HwActivateDialog", null))
                 {
                     host.Show();
+                    var box = (TextBox)host.Controls.Find("activationCodeInput", true)[0];
                     host.Controls.Find("keyNumberTextBox", true)[0].Text = "42";
-                    host.Controls.Find("activationCodeInput", true)[0].Text = code;
+                    box.Text = code;
+                    Assert.True(box.ReadOnly);
                     host.Controls.Find("selectFolderInput", true)[0].Text = _files;
                     Accept(host);
                     Assert.Contains("ACTIVATEDONGLELICENCE REFUSED", Footer(host).ToUpperInvariant());
+                    // The refused code can be corrected and sent again.
+                    Assert.False(box.ReadOnly);
+                    Assert.NotEqual(container.GetInstance<AppLocaleContainer>()["RU"].HwActivateDialog.Done, host.Controls.Find("acceptButton", true)[0].Text);
+                    Accept(host);
                 }
                 using (var host = DialogTests.Open(container, "HwSaveFileDialog", null))
                 {

@@ -39,10 +39,11 @@ namespace ManagerUI.Tests
         [Fact]
         public void RefreshListsTheKeysOfTheLicenceManager()
         {
+            var container = Program.Bootstrap();
             using (var manager = new LicenceManagerStandIn(State(Key10012, Key20345)))
             using (new ContextJson(@"{""hostid"":""1-2-3-4""}"))
             using (new MessageBoxCloser())
-            using (var window = Program.CreateMainWindow(Program.Bootstrap()))
+            using (var window = Program.CreateMainWindow(container))
             {
                 window.Show();
                 var view = Ui.Field<TreeListView>(Ui.Field<Panel>(window, "view_panel").Controls[0], "dongleView");
@@ -58,7 +59,14 @@ namespace ManagerUI.Tests
                 Assert.Equal("по " + new DateTime(2027, 1, 14).ToShortDateString(), view.Items[1].SubItems[2].Text);
                 Assert.Equal("1/5", view.Items[1].SubItems.Cast<ListViewItem.ListViewSubItem>().Last(s => s.Text.Contains("/")).Text);
 
+                // The key list given back to the application state stays whole.
+                var state = container.GetInstance<Common.ApplicationState>();
+                state.Dongles = state.Dongles;
+                Assert.Equal(2, state.Dongles.Count);
+
+                // A second click before the first refresh has ended is no error.
                 File.WriteAllText(manager.StateFile, State(Key10012));
+                Ui.Field<Button>(window, "RefreshButton").PerformClick();
                 Ui.Field<Button>(window, "RefreshButton").PerformClick();
 
                 Assert.True(Ui.WaitFor(() => view.Items.Count == 3));

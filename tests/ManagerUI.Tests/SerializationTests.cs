@@ -4,6 +4,7 @@ using DataContracts;
 using DataImpl;
 using DatatypeExtensions;
 using ManagerUI.DomainLayer;
+using ManagerUI.PresentationLayer;
 using Xunit;
 
 namespace ManagerUI.Tests
@@ -45,6 +46,17 @@ namespace ManagerUI.Tests
             Assert.Equal(typeof(OwnerCredentials), type);
             Assert.Equal("owner@example.org", back.Email);
             Assert.Equal(OwnerCredentialsExt.ComputeHash(System.Text.Encoding.UTF8.GetBytes("secret")), back.PasswordHash);
+        }
+
+        [Fact]
+        public void TheStringTableSurvivesTheDataContractWithEveryLegend()
+        {
+            var table = AppLocaleStringtable_EN.Create();
+            var back = table.Serialize().Deserialize<AppLocaleStringtable>();
+
+            Assert.Equal("Apply", back.FiltersDialog.ApplyButton);
+            Assert.Equal(table.AppInfo.Form, back.AppInfo.Form);
+            Assert.Equal(table.ResetPasswordDialog.Form, back.ResetPasswordDialog.Form);
         }
 
         [Fact]

@@ -18,8 +18,10 @@ namespace ManagerUI.Tests
         {
             var container = Program.Bootstrap();
             var en = container.GetInstance<AppLocaleContainer>()["EN"].MainForm;
+            var settingsJson = System.IO.Path.Combine(LicenceManagerStandIn.ProgramFolder, "settings.json");
             try
             {
+                System.IO.File.WriteAllText(settingsJson, "{\"mgrurl\":\"http://127.0.0.1:5999\"}");
                 using (new MessageBoxCloser())
                 using (var window = Program.CreateMainWindow(container))
                 {
@@ -40,11 +42,13 @@ namespace ManagerUI.Tests
                     Assert.Equal(container.GetInstance<AppLocaleContainer>()["EN"].MainViewControl.DongleProductColumn,
                         Ui.Field<ColumnHeader>(Ui.Field<Panel>(window, "view_panel").Controls[0], "DongleProductColumn").Text);
                 }
+                // The dialog saves the port it shows; the licence manager's host stays.
+                Assert.Equal("http://127.0.0.1:5999", new Common.SettingsFile().load().mgrurl);
             }
             finally
             {
                 container.GetInstance<ICommandProcessor>().Process(new SetLocaleCommand { Locale = "RU" });
-                System.IO.File.Delete(System.IO.Path.Combine(LicenceManagerStandIn.ProgramFolder, "settings.json"));
+                System.IO.File.Delete(settingsJson);
             }
         }
 

@@ -64,6 +64,11 @@ namespace ManagerUI.Tests
 
             Assert.IsType<TimeoutException>(ex);
             Assert.Equal("Session expired", ex.Message);
+
+            // The actor "Exception" also stands in the header's "SoapException".
+            ex = new DefaultSoapExceptionConverter().Convert(
+                Fault(SoapExceptionConverter.SoapExceptionHeader + "Session expired ---> Exception", "Exception"));
+            Assert.Equal("Session expired", ex.Message);
         }
 
         [Fact]
@@ -83,6 +88,10 @@ namespace ManagerUI.Tests
 
             Assert.Equal(typeof(ApplicationException), warning.ExceptionType);
             Assert.IsType<ApplicationException>(warning.ToException());
+
+            var unknown = xml.Replace(typeof(string).AssemblyQualifiedName, "No.Such.Exception, NoSuchAssembly").Deserialize<Warning>();
+            Assert.Null(unknown.ExceptionType);
+            Assert.IsType<ApplicationException>(unknown.ToException());
         }
     }
 }

@@ -98,6 +98,26 @@ namespace ManagerUI.Tests
                 Assert.Equal("extension v1", File.ReadAllText(Path.Combine(service.Folder, "Extension.dll.old")));
                 Assert.True(File.Exists(Path.Combine(service.Folder, "LicenceManager.exe.old")));
                 Assert.Contains("GetCommonBinaries\tok", File.ReadAllText(Path.Combine(server.State, "requests.log")));
+                Assert.True(service.IsRunning);
+            }
+        }
+
+        [Fact]
+        public void TheUpdaterReportsAFileItCouldNotSave()
+        {
+            using (var service = new ServiceFolder())
+            using (var server = new BinariesServer())
+            using (var program = new ProgramCopy(server.Url))
+            {
+                File.WriteAllText(Path.Combine(server.Binaries, "Extension.dll"), "extension v2");
+                File.WriteAllText(Path.Combine(server.Binaries, "versions.txt"), "Extension.dll=2.0.0\n");
+                Directory.CreateDirectory(Path.Combine(service.Folder, "Extension.dll"));
+
+                var run = program.Run("/update", service);
+
+                Assert.Equal(1, run.ExitCode);
+                Assert.Contains(">> Unable to perform update", run.Output);
+                Assert.Equal("extension v2", File.ReadAllText(Path.Combine(service.Folder, "Extension.dll.pending")));
             }
         }
 
@@ -134,6 +154,22 @@ namespace ManagerUI.Tests
                 Assert.Contains("20345", File.ReadAllText(service.StateFile));
                 Assert.Equal(new[] { "keep.lsn" }, Directory.GetFiles(service.Licences).Select(Path.GetFileName));
                 Assert.Equal(new[] { "keep.txt" }, Directory.GetFiles(service.Extensions).Select(Path.GetFileName));
+                Assert.True(service.IsRunning);
+            }
+        }
+
+        [Fact]
+        public void TheCleanUpStartsTheServiceAgainWhenADeletionFails()
+        {
+            using (var service = new ServiceFolder())
+            using (var program = new ProgramCopy("http://127.0.0.1:1/Service1.asmx"))
+            {
+                File.WriteAllText(service.StateFile, File.ReadAllText(service.StateFile).Replace("\"path\":\"" + service.Licences + "\"", "\"path\":\"\""));
+                Assert.Equal(0, program.Run("/start", service).ExitCode);
+
+                var run = program.Run("/cleanup", service);
+
+                Assert.Contains("Rollback error", run.Output);
                 Assert.True(service.IsRunning);
             }
         }

@@ -52,7 +52,7 @@ namespace CommandPattern
 			if (variable != null)
 			{
 				ServicePointManager.Expect100Continue = true;
-				ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+				ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
 				client.ClientCertificates.Add(variable);
 			}
 

@@ -15,7 +15,11 @@ namespace CommandPattern
 		private string exceptionTypeName
 		{
 			get { return this.ExceptionType == null ? null : this.ExceptionType.AssemblyQualifiedName; }
-			set { this.ExceptionType = value == null ? null : Type.GetType(value); }
+			set
+			{
+				var type = value == null ? null : Type.GetType(value);
+				this.ExceptionType = type == null || typeof(Exception).IsAssignableFrom(type) ? type : typeof(ApplicationException);
+			}
 		}
 
 		public Warning()
@@ -40,6 +44,10 @@ namespace CommandPattern
 	{
 		public static Exception ToException(this Warning wng)
 		{
+			if (wng.ExceptionType == null || !typeof(Exception).IsAssignableFrom(wng.ExceptionType))
+			{
+				return new ApplicationException(wng.Message);
+			}
 			return (Exception)Activator.CreateInstance(wng.ExceptionType, wng.Message);
 		}
 	}

@@ -52,7 +52,7 @@ namespace DataContracts
 			if (!String.IsNullOrEmpty(pattern))
 				return Directory.GetFiles(_folder, pattern, SearchOption.AllDirectories);
 			else
-				return Directory.GetFiles(_folder, ".", SearchOption.AllDirectories);
+				return Directory.GetFiles(_folder, "*", SearchOption.AllDirectories);
 		}
 
 		public override string ToString()

@@ -29,7 +29,7 @@ namespace DatatypeExtensions
             {
                 using (MemoryStream ms = new MemoryStream(input))
                 {
-                    BinaryFormatter bf = new BinaryFormatter();
+                    BinaryFormatter bf = new BinaryFormatter { Binder = new DatatypeSerializer.PreMergeToMergedDeserializationBinder() };
 
                     return (T)bf.Deserialize(ms);
                 }

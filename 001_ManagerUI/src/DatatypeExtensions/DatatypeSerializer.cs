@@ -118,9 +118,10 @@ namespace DatatypeExtensions
         /// <param name="buffer"></param>
         /// <param name="result"></param>
         /// <returns></returns>
-        public static bool TryDeserialize<T>(this byte[] buffer, out T result, Exception exception = null)
+        public static bool TryDeserialize<T>(this byte[] buffer, out T result, out Exception exception)
         {
             result = default(T);
+            exception = null;
             try
             {
                 IFormatter formatter = new BinaryFormatter();
@@ -187,6 +188,11 @@ namespace DatatypeExtensions
 
         private static bool fix_input(ref string input)
         {
+            if (input == null || input.Length < 10)
+            {
+                return false;
+            }
+
             var left = input.Substring(0, 10);
             var right = input.Substring(Math.Max(0, input.Length - 10));
             return false;
@@ -347,7 +353,7 @@ namespace DatatypeExtensions
         /// <summary>
         /// Binds types of binary serialization to the data assembly, or to this assembly when it is not loaded.
         /// </summary>
-        private sealed class PreMergeToMergedDeserializationBinder : SerializationBinder
+        internal sealed class PreMergeToMergedDeserializationBinder : SerializationBinder
         {
             public override Type BindToType(string assemblyName, string typeName)
             {
@@ -363,7 +369,9 @@ namespace DatatypeExtensions
                 {
                     strAssembly = Assembly.GetExecutingAssembly().FullName;
                 }
-                return Type.GetType(string.Format("{0}, {1}", typeName, strAssembly));
+                // A type found in neither is refused, never left to the formatter's own resolution.
+                return Type.GetType(string.Format("{0}, {1}", typeName, strAssembly))
+                    ?? throw new SerializationException("Type is not allowed: " + typeName);
             }
         }
     }

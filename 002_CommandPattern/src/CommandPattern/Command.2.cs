@@ -43,7 +43,7 @@ namespace CommandPattern
     {
         public static Exception ToException(this Warning wng)
         {
-            if (wng.ExceptionType != null && !typeof(Exception).IsAssignableFrom(wng.ExceptionType))
+            if (wng.ExceptionType == null || !typeof(Exception).IsAssignableFrom(wng.ExceptionType))
             {
                 return new ApplicationException(wng.Message);
             }

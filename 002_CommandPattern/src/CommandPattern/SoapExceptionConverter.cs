@@ -20,8 +20,8 @@ namespace CommandPattern {
                 throw new ApplicationException(String.Format("Soap Exception Handler: unregistered exception.\nBuffer: {0}", error));
             }
             var message = string.Empty;
-            if (error.IndexOf(SoapExceptionHeader) != -1 && error.IndexOf(SoapExceptionDelimiter) != -1 && error.IndexOf(actor) != -1) {
-                var start = error.IndexOf(actor);
+            if (error.IndexOf(SoapExceptionHeader) != -1 && error.IndexOf(SoapExceptionDelimiter) != -1 && error.IndexOf(actor, error.IndexOf(SoapExceptionDelimiter)) != -1) {
+                var start = error.IndexOf(actor, error.IndexOf(SoapExceptionDelimiter));
                 var content = error.Substring(SoapExceptionHeader.Length, start - SoapExceptionHeader.Length);
                 message = content.Substring(0, content.IndexOf(SoapExceptionDelimiter));
             }

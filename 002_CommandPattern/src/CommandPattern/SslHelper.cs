@@ -36,7 +36,7 @@ namespace CommandPattern {
 			var certificate = ReadCertificate(password);
 			if (certificate != null) {
 				ServicePointManager.Expect100Continue = true;
-				ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+				ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
 				soapClient.ClientCertificates.Add(certificate);
 			}
 			return soapClient;

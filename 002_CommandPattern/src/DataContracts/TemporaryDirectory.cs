@@ -55,7 +55,7 @@ namespace DataContracts
         {
             if (!string.IsNullOrEmpty(pattern))
                 return Directory.GetFiles(_folder, pattern, SearchOption.AllDirectories);
-            return Directory.GetFiles(_folder, ".", SearchOption.AllDirectories);
+            return Directory.GetFiles(_folder, "*", SearchOption.AllDirectories);
         }
 
         public override string ToString()

@@ -112,8 +112,10 @@ namespace DataImpl
         {
             this.Name = name;
             this.StrValue = value;
-            IntValue = int.Parse(StrValue);
-            HexValue = int.Parse(StrValue, System.Globalization.NumberStyles.HexNumber);
+            // A value that is no decimal or no hex number leaves that value 0.
+            int number;
+            IntValue = int.TryParse(StrValue, out number) ? number : 0;
+            HexValue = int.TryParse(StrValue, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out number) ? number : 0;
         }
         public StationParameter(string name, string value, int intVal, int hexVal)
         {

@@ -26,7 +26,7 @@ namespace DatatypeExtensions
             T item = new T();
             foreach (var property in properties)
             {
-                property.SetValue(item, row[property.Name], null);
+                property.SetValue(item, row.IsNull(property.Name) ? null : row[property.Name], null);
             }
             return item;
         }

@@ -123,7 +123,7 @@ namespace DatatypeExtensions
             }
         }
 
-        private sealed class PreMergeToMergedDeserializationBinder : SerializationBinder
+        internal sealed class PreMergeToMergedDeserializationBinder : SerializationBinder
         {
             // The following logic will load the appropriate type from the current assembly.
             public override Type BindToType(string assemblyName, string typeName)
@@ -143,7 +143,8 @@ namespace DatatypeExtensions
                 }
 
                 resultType = Type.GetType(string.Format("{0}, {1}", typeName, framework_assembly));
-                return resultType;
+                // A type found in neither is refused, never left to the formatter's own resolution.
+                return resultType ?? throw new SerializationException("Type is not allowed: " + typeName);
             }
         }
 
@@ -155,9 +156,10 @@ namespace DatatypeExtensions
         /// <param name="result">The result.</param>
         /// <param name="exception">The exception if deserialization failed, null otherwise.</param>
         /// <returns></returns>
-        public static bool TryDeserialize<T>(this byte[] buffer, out T result, Exception exception = null)
+        public static bool TryDeserialize<T>(this byte[] buffer, out T result, out Exception exception)
         {
             result = default(T);
+            exception = null;
             try
             {
                 IFormatter bf = new BinaryFormatter();
@@ -420,7 +422,7 @@ namespace DatatypeExtensions
             {
                 using (var ms = new MemoryStream(input))
                 {
-                    var bf = new BinaryFormatter();
+                    var bf = new BinaryFormatter { Binder = new DatatypeSerializer.PreMergeToMergedDeserializationBinder() };
                     return (T)bf.Deserialize(ms);
                 }
             }

@@ -21,15 +21,16 @@ namespace ManagerUI.Common
     public IList<IDongleModel> Dongles
     {
       get { return dongles_; }
-      // Clears the current list before replacing it, so anyone holding the old list sees it
-      // emptied. Assigning the same list back leaves it empty. A null value keeps the cleared
-      // list. StateChanged is always raised.
+      // Replaces the list; a null value clears the current one. StateChanged is always raised.
       set 
       {
-        dongles_.Clear();
         if (value != null)
         {
         dongles_ = value;
+        }
+        else
+        {
+        dongles_.Clear();
         }
         OnChanged();
       }

@@ -62,9 +62,10 @@ namespace ManagerUI.Common
         settings.mgrurl = default_settings.mgrurl;
       }
 
+      // A stored port replaces the url's port; its host stays.
       if (settings.mgrport != null)
       {
-        settings.mgrurl = "http://localhost:" + settings.mgrport.ToString();
+        settings.mgrurl = new UriBuilder(settings.mgrurl) { Port = settings.mgrport.Value }.Uri.ToString().TrimEnd('/');
       }
 
       return settings;
@@ -84,7 +85,7 @@ namespace ManagerUI.Common
 
     /// <summary>
     /// Merges into what load returns, so a null field in setts keeps the current value. Because
-    /// load already rewrote mgrurl from any stored port, that rewritten url is what gets saved.
+    /// load already set any stored port into mgrurl, that url is what gets saved.
     /// </summary>
     public void update(Settings setts)
     {

@@ -72,25 +72,32 @@ namespace ManagerUI.DomainLayer
 
                     service.Stop();
 
-                    Console.Write("Removing files in folder: {0} ", licence_dir);
+                    // the service runs again also when a deletion fails
+                    try
+                    {
+                        Console.Write("Removing files in folder: {0} ", licence_dir);
 
-                    DeleteByExtension(licence_dir, "old");
-                    Console.Write(".");
-                    DeleteByExtension(licence_dir, "pending");
-                    Console.Write(".");
-                    Console.Write("Done.\n");
+                        DeleteByExtension(licence_dir, "old");
+                        Console.Write(".");
+                        DeleteByExtension(licence_dir, "pending");
+                        Console.Write(".");
+                        Console.Write("Done.\n");
                    
-                    Console.Write("Removing files in folder: {0} ", dir);
+                        Console.Write("Removing files in folder: {0} ", dir);
 
-                    DeleteByExtension(dir, "old");
-                    Console.Write(".");
-                    DeleteByExtension(dir, "pending");
-                    Console.Write(".");
+                        DeleteByExtension(dir, "old");
+                        Console.Write(".");
+                        DeleteByExtension(dir, "pending");
+                        Console.Write(".");
                     
-                    File.Delete(app_path);
-                    Console.Write(".");
-                    Console.Write("Done.\n");
-                    service.Start();
+                        File.Delete(app_path);
+                        Console.Write(".");
+                        Console.Write("Done.\n");
+                    }
+                    finally
+                    {
+                        service.Start();
+                    }
                 }
                 result = 0;
             }

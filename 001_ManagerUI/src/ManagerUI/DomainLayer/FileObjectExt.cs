@@ -36,8 +36,18 @@ namespace ManagerUI.DomainLayer
             catch (Exception ex)
             {
 
+                // The copy goes back over a file that the failed write has cut; a file that could
+                // not be opened is as it was, and its copy stays.
                 if (File.Exists(temp_file_name))
-                    File.Delete(temp_file_name);
+                {
+                    try
+                    {
+                        File.Copy(temp_file_name, file_name, true);
+                        File.Delete(temp_file_name);
+                    }
+                    catch (IOException) { }
+                    catch (UnauthorizedAccessException) { }
+                }
 
 
                 // If this write also throws, the exception leaves the method.

@@ -79,12 +79,13 @@ namespace ManagerUI.DomainLayer
         public override void Handle()
         {
 			int exitCode = -1;
+			ISystemService svc = null;
 			using (var ac = new AddConsole())
 			{
 				try
 				{
 					// get the service (license server)
-					var svc = _getService();
+					svc = _getService();
 					// and the machine id either
 					DataContracts.IMachineId machineId = null;
 
@@ -151,10 +152,15 @@ namespace ManagerUI.DomainLayer
 					var targetFolder = GetTargetFolder(svc);
                     // enumerate responses received and save files with the proper extension and in proper 
 					// folders
+                    var saved = true;
                     foreach (var output in outputList)
                     {
-						  FileObjectExt.TrySaveFile(targetFolder, output);
+						  saved &= FileObjectExt.TrySaveFile(targetFolder, output);
                     }
+					if (!saved)
+					{
+						throw new ApplicationException("Not every file could be saved; their new copies wait as *.pending");
+					}
 					// and report to the client that the update has been competed successfully
 				    Console.WriteLine(">> Update completed succesfully");
 					exitCode = 0;
@@ -167,6 +173,11 @@ namespace ManagerUI.DomainLayer
 				}
 				finally
 				{
+					// the service stopped for the update runs again
+					if (svc != null && svc.IsInstalled && !svc.IsRunning)
+					{
+						SuppressExceptions(() => svc.Start());
+					}
 					Console.WriteLine("Press any key to exit");
 					WaitForKey();
 					Environment.Exit(exitCode);

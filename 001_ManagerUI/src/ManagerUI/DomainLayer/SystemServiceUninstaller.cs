@@ -105,6 +105,10 @@ namespace ManagerUI.DomainLayer
 						DeleteByExtension(serviceFolder, "pending");
 						Console.WriteLine(">> Extensions removed successfully.");
 					}
+					else
+					{
+						throw new ApplicationException("Unable to remove the service.");
+					}
 
 					File.Delete(service.Path);
 

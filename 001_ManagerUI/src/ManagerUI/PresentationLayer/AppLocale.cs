@@ -11,14 +11,23 @@ namespace ManagerUI.PresentationLayer
 	[DataContract]
     public class FiltersDialogLegend : IFiltersDialogLegend
     {
+		[DataMember]
 		public string ByDongleTab { get; set; }
+		[DataMember]
 		public string ByProductTab { get; set; }
+		[DataMember]
 		public string Form { get; set; }
+		[DataMember]
 		public string Locale { get; set; }
+		[DataMember]
 		public string ApplyButton { get; set; }
+		[DataMember]
 		public string FilterTab_Deny { get; set; }
+        [DataMember]
         public string FilterTab_Allow { get; set; }
+        [DataMember]
         public string FilterTab_Address { get; set; }
+        [DataMember]
         public string FilterTab_FilterType { get; set; }
     }
 

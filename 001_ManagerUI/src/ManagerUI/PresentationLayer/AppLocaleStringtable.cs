@@ -15,7 +15,6 @@ namespace ManagerUI.PresentationLayer
 	/// <summary>
 	/// Every legend is declared as an interface, so DataContractSerializer needs each concrete type
 	/// listed in KnownType to serialize or read it. A new legend class needs an entry here.
-	/// ApplicationInfoLegend, FiltersDialogLegend and ResetPasswordDialogLegend are not listed.
 	/// </summary>
 	[DataContract]
 	[KnownType(typeof(MainFormLegend))]
@@ -28,7 +27,10 @@ namespace ManagerUI.PresentationLayer
 	[KnownType(typeof(CreateKeyDialogLegend))]
 	[KnownType(typeof(AddLicenceDialogLegend))]
 	[KnownType(typeof(AddLicenceDialogLegend))]
+	[KnownType(typeof(ApplicationInfoLegend))]
 	[KnownType(typeof(ElevatedRightsControlLegend))]
+	[KnownType(typeof(FiltersDialogLegend))]
+	[KnownType(typeof(ResetPasswordDialogLegend))]
 	[KnownType(typeof(BurnDongleDialogLegend))]
 	[KnownType(typeof(UpdateDongleDialogLegend))]
 	[KnownType(typeof(HwActivateDialogLegend))]

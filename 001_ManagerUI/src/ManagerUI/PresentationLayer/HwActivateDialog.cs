@@ -228,10 +228,11 @@ namespace ManagerUI.PresentationLayer
         {
             _setters.GetValue(FooterText).SetText(_legend.FooterText);
 
-            // Only a code that passed validation reaches _activationCode.
+            // Only a code that passed validation reaches _activationCode; the box is locked so the
+            // shown code stays the one that is sent.
             _activationCode = activationCodeInput.Text;
 
-            activationCodeInput.ReadOnly = false;
+            activationCodeInput.ReadOnly = true;
 
             SetCanActivate();
         }       
@@ -312,9 +313,9 @@ namespace ManagerUI.PresentationLayer
                 this.FooterText.Text = ex.Message;
                 // Unlocks the activation code so the user can correct it and retry.
                 activationCodeInput.ReadOnly = false;
+                return;
             }
-            // Runs after every outcome, including a caught exception, so the accept button always
-            // ends showing the Done text.
+            // Runs after every outcome but a caught exception, which keeps accept for the retry.
             var set = _setters.GetValue("acceptButton");
             set.SetEnabled(true);
             set.SetOnClick(null);

@@ -98,7 +98,7 @@ namespace ManagerUI.PresentationLayer
 	}
 
 	//3я сторона в поведении объекта, определяющего состояние инфо-поля (по правую сторону textbox-а).
-	//Снимает readonly-состояние textbox-а при установке состояния valid
+	//Устанавливает readonly-состояние textbox-а при установке состояния valid
 	internal class InfoFieldStateReadonly : IInfoFieldState
 	{
 		private readonly IInfoFieldState stateChanger;
@@ -116,9 +116,9 @@ namespace ManagerUI.PresentationLayer
 		public void SetValid()
 		{
 			stateChanger.SetValid();
-			// Read-only is removed only when the field becomes valid. SetInvalid and SetDefault
-			// never make the box read-only again.
-			box.ReadOnly = false;
+			// The box becomes read-only when the field becomes valid. SetInvalid and SetDefault
+			// leave it as it is.
+			box.ReadOnly = true;
 		}
 
 		public void SetInvalid()

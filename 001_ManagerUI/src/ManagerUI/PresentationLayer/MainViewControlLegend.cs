@@ -12,6 +12,8 @@ namespace ManagerUI.PresentationLayer
     /// read them, while the subclasses set them in their constructors.
     /// </summary>
     [DataContract]
+    [KnownType(typeof(KeyInfoLegend))]
+    [KnownType(typeof(FiltersDialogLegend))]
     public class MainViewControlLegend : IMainViewControlLegend
     {
         [DataMember] 
@@ -58,8 +60,8 @@ namespace ManagerUI.PresentationLayer
         [DataMember]
         public IDictionary<LicenceMessage, string> LicenceMessages { get; set; }
         /// <summary>
-        /// KeyInfo and FiltersDialog are declared by interface type. A DataContractSerializer must
-        /// be given their concrete types before it can write or read them.
+        /// KeyInfo and FiltersDialog are declared by interface type; the KnownType entries above give
+        /// a DataContractSerializer their concrete types.
         /// </summary>
         [DataMember]
         public IKeyInfoLegend KeyInfo { get; set; }

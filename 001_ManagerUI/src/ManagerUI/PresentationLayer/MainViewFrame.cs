@@ -417,10 +417,10 @@ namespace ManagerUI.PresentationLayer
         private void extend_item_Click(object sender, EventArgs e)
         {
             IDongleModel d = dongleView.SelectedObject as IDongleModel;
-           if (d != null)
+           if (d != null && !_worker.IsBusy)
             {
-                // The key is identified by its Number. RunWorkerAsync throws if the worker is
-                // still busy.
+                // The key is identified by its Number. A click while the worker is still busy does
+                // nothing.
                 _worker.RunWorkerAsync(new ExtendLeaseCommand { DongleId = d.Number });
             }
         }
@@ -444,8 +444,8 @@ namespace ManagerUI.PresentationLayer
         }
         private void toolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            // Nothing is sent unless a command has been set.
-            if (_pending_command != null)
+            // Nothing is sent unless a command has been set and the worker is free.
+            if (_pending_command != null && !_worker.IsBusy)
             {
                 _worker.RunWorkerAsync(_pending_command);
             }
@@ -463,8 +463,8 @@ namespace ManagerUI.PresentationLayer
 
         private void RenewSubscription(IProductModel p)
         {
-            // The refresh runs only after the dialog returns OK.
-            if (TryShowDialog(_getForm.Handle("RenewSubscriptionDialog"), p) == DialogResult.OK)
+            // The refresh runs only after the dialog returns OK, and not while the worker is busy.
+            if (TryShowDialog(_getForm.Handle("RenewSubscriptionDialog"), p) == DialogResult.OK && !_worker.IsBusy)
             {
                 // ElmUpdate is requested only when preset owner credentials exist.
                 if(_query.Process<IOwnerCredentials>(new ReadPreSetCredentialsQuery()) == null)

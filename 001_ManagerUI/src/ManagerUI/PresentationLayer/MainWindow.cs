@@ -360,7 +360,14 @@ namespace ManagerUI.PresentationLayer
             }
             else
             {
-                _commandProcessor.Process(new RefreshDonglesCommand { ForceUpdate = false });
+                try
+                {
+                    _commandProcessor.Process(new RefreshDonglesCommand { ForceUpdate = false });
+                }
+                catch (Exception ex)
+                {
+                    ShowMessage(ex.Message);
+                }
             }
 
             new ThreadedSetter(this).SetEnabled(true);
@@ -507,6 +514,8 @@ namespace ManagerUI.PresentationLayer
 
         private void refres()
         {
+            // A refresh asked for while the worker is still busy is not started again.
+            if (_worker.IsBusy) return;
             // Whether preset credentials can be read decides ElmUpdate. Both branches force the
             // update.
             if (_queryProcessor.Process(new ReadPreSetCredentialsQuery()) == null)

@@ -372,7 +372,7 @@ namespace ManagerUI.PresentationLayer
 
         /// <summary>
         /// Runs as a continuation, off the UI thread, so the list is updated through ResetObjects'
-        /// Invoke and enabling goes through ThreadedSetter. A successful result of another type
+        /// Invoke and enabling and the wait cursor go through ThreadedSetter. A successful result of another type
         /// leaves the list unchanged.
         /// </summary>
         private void processSelectResult<T>(Task<T> parent_task)
@@ -397,7 +397,7 @@ namespace ManagerUI.PresentationLayer
             }
 
             new ThreadedSetter(this).SetEnabled(true);
-            this.UseWaitCursor = false;
+            new ThreadedSetter(this).SetUseWaitCursor(false);
         }
 
         /// <summary>
@@ -420,7 +420,7 @@ namespace ManagerUI.PresentationLayer
                     _output.WriteLine(e.Message);
                 }
                 new ThreadedSetter(this).SetEnabled(true);
-                this.UseWaitCursor = false;
+                new ThreadedSetter(this).SetUseWaitCursor(false);
             }
         }
 
@@ -628,11 +628,11 @@ namespace ManagerUI.PresentationLayer
                     }
                     else
                     {
-                        // First throws InvalidOperationException if no product with the stored
-                        // name is left under the key. If two products share a name, the first in
-                        // SortIndex/Activated/Expires order is selected.
+                        // No product with the stored name left under the key selects nothing. If
+                        // two products share a name, the first in SortIndex/Activated/Expires order
+                        // is selected.
                         dongleView.SelectedObject =
-                            lic.Products.First(x => x.ProductName == selected.ProductName);
+                            lic.Products.FirstOrDefault(x => x.ProductName == selected.ProductName);
                     }
                 }
             }

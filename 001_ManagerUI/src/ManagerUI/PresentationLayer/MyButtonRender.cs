@@ -11,9 +11,9 @@ namespace ManagerUI.PresentationLayer
         public MyButtonRender() {
             // CellBounds makes the button fill the whole cell.
             SizingMode = OLVColumn.ButtonSizingMode.CellBounds;
-            // The icon is loaded from a path relative to the current working directory when the
-            // renderer is constructed; if the file is absent, construction throws.
-            image_ = System.Drawing.Image.FromFile("icolic.ico");
+            // The icon is loaded from the program's folder when the renderer is constructed; if the
+            // file is absent, construction throws.
+            image_ = System.Drawing.Image.FromFile(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "icolic.ico"));
         }
 
         /// <summary>

@@ -11,6 +11,7 @@ namespace ManagerUI.PresentationLayer
     [DataContract]
     [KnownType(typeof(RegisterStationResultTabLegend))]
     [KnownType(typeof(RegisterStationAliasTabLegend))]
+    [KnownType(typeof(ApplicationUpdaterLegend))]
     public class RegisterStationWizardLegend : IRegisterStationWizardLegend
     {
       [DataMember]
@@ -84,9 +85,6 @@ namespace ManagerUI.PresentationLayer
         protected set;
       }
 
-      /// <summary>
-      /// No KnownType entry on this class covers the concrete type stored here.
-      /// </summary>
       [DataMember]
       public IApplicationUpdaterLegend ApplicationUpdater
       {

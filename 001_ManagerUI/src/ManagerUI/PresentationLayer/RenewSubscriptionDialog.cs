@@ -249,7 +249,7 @@ namespace ManagerUI.PresentationLayer
 			_setters.GetValue(FooterText).SetText(_legend.FooterText);
 			// Activate sends this stored copy, not the textbox's current text.
 			_activationCode = activationCodeInput.Text;
-			activationCodeInput.ReadOnly = false;
+			activationCodeInput.ReadOnly = true;
 
 			SetCanActivate();
 		}

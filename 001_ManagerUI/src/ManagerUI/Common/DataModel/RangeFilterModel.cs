@@ -43,24 +43,19 @@ namespace ManagerUI.Common.DataModel
         }
 
         /// <summary>
-        /// Widens this range by one end of an intersecting range; only one end moves per call.
+        /// Widens this range by each end of an intersecting range that sticks out of it.
         /// </summary>
         public void MergeWith(RangeFilterModel value)
         {
             if (!Intersects(value)) return;
             
-            // If the other range starts below this one, only From is extended, even when To also
-            // sticks out.
             if (!Contains(value.From))
             {
                 From = value.From;
             }
-            else
+            if (!Contains(value.To))
             {
-                if (!Contains(value.To))
-                {
-                    To = value.To;
-                }
+                To = value.To;
             }
         }
 
@@ -72,9 +67,8 @@ namespace ManagerUI.Common.DataModel
             var x = Contains(value.From);
             var y = Contains(value.To);
 
-            // Only checks the other range's ends, so a range that fully encloses this one reports
-            // false.
-            return x || y;
+            // Either end of the other range inside this one, or the other range enclosing it.
+            return x || y || value.Contains(this);
         }
 
         public bool Contains(RangeFilterModel value)
