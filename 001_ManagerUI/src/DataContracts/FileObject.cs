@@ -31,8 +31,8 @@ namespace DataContracts
         public Byte[] Read()
         {
             _buffer = new Byte[Length];
-            _filestream.Read(_buffer, 0, Length);
-            if (_buffer == null)
+            var read = _filestream.Read(_buffer, 0, Length);
+            if (read == 0 || read < Length)
                 throw new ApplicationException(String.Format("File {0} is empty or unreacheable.", Name));
             return _buffer;
         }

@@ -142,7 +142,7 @@ namespace DataContracts
             if (!(obj is Fingerprint))
                 return false;
 
-            return this.Distance((Fingerprint)obj) == 0;
+            return this.Value == ((Fingerprint)obj).Value;
         }
 
         public override int GetHashCode()

@@ -65,7 +65,8 @@ namespace DataContracts
 
         public static Byte[] ComputeHash(Byte[] buffer)
         {
-            return new SHA256CryptoServiceProvider().ComputeHash(buffer);
+            using (var sha = new SHA256CryptoServiceProvider())
+                return sha.ComputeHash(buffer);
         }
     }
 }

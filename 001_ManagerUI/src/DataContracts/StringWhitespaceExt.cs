@@ -7,7 +7,7 @@ namespace DataContracts
 		public static Boolean IsNullOrWhiteSpace(this String str)
 		{
 			if (string.IsNullOrEmpty(str)) return true;			
-			return string.IsNullOrEmpty(str.Replace(" ", ""));
+			return str.Trim().Length == 0;
 		}
 
 		public static Boolean IsNullOrZero(this String str)

@@ -31,11 +31,12 @@ namespace DataImpl
         public static Email Parse(string email)
         {
             string[] s1 = email.Split('@');
-            if (s1 == null) throw new ApplicationException("Invalid format.");
+            if (s1.Length != 2) throw new ApplicationException("Invalid format.");
 
             Email e = new Email();
             e.Name = s1[0]; // user name or an alias
             int l = s1[1].LastIndexOf('.');
+            if (l < 0) throw new ApplicationException("Invalid format.");
             string[] s2 = { s1[1].Substring(0, l), s1[1].Substring(l + 1) };
 
             if (s2 == null) throw new ApplicationException("Invalid format.");

@@ -13,8 +13,8 @@ namespace DataImpl
 
         IList<IStationInfoParameter> IStationInfo.Params
         {
-            // Returns a new list, so adding through the interface leaves Params unchanged.
-            get { return Params.Cast<IStationInfoParameter>().ToList(); }
+            // A read-only copy: a change goes through the setter, and adding to the copy throws.
+            get { return Params.Cast<IStationInfoParameter>().ToList().AsReadOnly(); }
             // Throws if any element is not a Parameter.
             set { Params = value.Cast<Parameter>().ToList(); }
         }

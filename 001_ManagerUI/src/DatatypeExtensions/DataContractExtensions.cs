@@ -21,7 +21,9 @@ namespace DatatypeExtensions
             //получаем фактические типы значений свойств, объявленных интерфейсами
             var types = t.GetProperties()
                 .Where(p=>p.PropertyType.IsInterface)
-                .Select(p => p.GetValue(obj, null).GetType())
+                .Select(p => p.GetValue(obj, null))
+                .Where(v => v != null)
+                .Select(v => v.GetType())
                 .ToArray();
 
             //а теперь оформляем всё в DataContract

@@ -31,7 +31,7 @@ namespace DatatypeExtensions
                     var resProp = resType.GetProperty(propInfo.Name, BindingFlags.Public | BindingFlags.Instance);
                     if (resProp != null && resProp.CanWrite)
                     {
-                        resProp.SetValue(result, Convert.ChangeType(value, resProp.PropertyType), null);
+                        resProp.SetValue(result, resProp.PropertyType == propInfo.PropertyType ? value : Convert.ChangeType(value, resProp.PropertyType), null);
                     }
                     else
                     {

@@ -48,7 +48,7 @@ namespace CommandPattern
         public void Invoke(string commandKey, string innerData)
         {
             Type type = Type.GetType("CommandPattern." + commandKey);
-            if (type != null && !typeof(ICommand).IsAssignableFrom(type))
+            if (type == null || !typeof(ICommand).IsAssignableFrom(type))
             {
                 throw new ArgumentException("Unknown command.", "commandKey");
             }

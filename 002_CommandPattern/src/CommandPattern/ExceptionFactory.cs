@@ -15,7 +15,7 @@ namespace CommandPattern {
             Add("DatabaseConnectionException", message => new DatabaseConnectionException(message));
             Add("ApplicationException", message => new ApplicationException(message));
             Add("ArgumentException", message => new ArgumentException(message));
-            Add("ArgumentNullException", message => new ArgumentNullException(message));
+            Add("ArgumentNullException", message => new ArgumentNullException(null, message));
             Add("TimeoutException", message => new TimeoutException(message));
             Add("Exception", message => new Exception(message));
         }

@@ -142,7 +142,7 @@ namespace DataContracts
 
         public override bool Equals(object obj)
         {
-            return obj is Fingerprint && (this.Distance((Fingerprint)obj) == 0);
+            return obj is Fingerprint && this.Value == ((Fingerprint)obj).Value;
         }
 
         public override int GetHashCode()

@@ -27,8 +27,8 @@ namespace DataContracts
     {
         public static byte[] ComputeHash(byte[] buffer)
         {
-            HashAlgorithm ha = new SHA256CryptoServiceProvider();
-            return ha.ComputeHash(buffer);
+            using (HashAlgorithm ha = new SHA256CryptoServiceProvider())
+                return ha.ComputeHash(buffer);
         }
 
         public static void SetHash(this OwnerCredentials val, string input)

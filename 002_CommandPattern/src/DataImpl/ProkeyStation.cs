@@ -72,7 +72,7 @@ namespace DataImpl
         public List<Parameter> Params { get; set; }
         System.Collections.Generic.IList<DataContracts.IStationInfoParameter> IStationInfo.Params
         {
-            get { return Params.Cast<IStationInfoParameter>().ToList(); }
+            get { return Params.Cast<IStationInfoParameter>().ToList().AsReadOnly(); }
             set { this.Params = value.Cast<Parameter>().ToList(); }
         }
         public StationInfo() 

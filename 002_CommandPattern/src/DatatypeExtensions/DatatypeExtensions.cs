@@ -127,7 +127,7 @@ namespace DatatypeExtensions
                     PropertyInfo target = targetType.GetProperty(source.Name, BindingFlags.Instance | BindingFlags.Public);
                     if (target != null && target.CanWrite)
                     {
-                        target.SetValue(result, Convert.ChangeType(value, target.PropertyType), null);
+                        target.SetValue(result, target.PropertyType == source.PropertyType ? value : Convert.ChangeType(value, target.PropertyType), null);
                     }
                     else
                     {
@@ -150,7 +150,9 @@ namespace DatatypeExtensions
             Type type = obj.GetType();
             Type[] knownTypes = type.GetProperties()
                 .Where(p => p.PropertyType.IsInterface)
-                .Select(p => p.GetValue(obj, null).GetType())
+                .Select(p => p.GetValue(obj, null))
+                .Where(v => v != null)
+                .Select(v => v.GetType())
                 .ToArray();
             DataContractSerializer serializer = new DataContractSerializer(type, knownTypes);
             StringWriter stringWriter = new StringWriter();
@@ -225,7 +227,7 @@ namespace DatatypeExtensions
         public static string TrimFromFirst(this string input, char key)
         {
             int index = input.IndexOf(key);
-            if (index > 0)
+            if (index >= 0)
             {
                 return input.Substring(0, index);
             }

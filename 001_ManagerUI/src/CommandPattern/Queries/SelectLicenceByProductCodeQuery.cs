@@ -23,6 +23,7 @@ namespace CommandPattern.Queries
     public string TypeName
     {
       get { return this.GetType().Name; }
+      set { } // for serialization needs
     }
   }
 }

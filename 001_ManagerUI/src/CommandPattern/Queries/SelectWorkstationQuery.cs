@@ -12,11 +12,10 @@ namespace CommandPattern.Queries
   [KnownType(typeof(Workstation))]
   public class SelectWorkstationQuery : Query<IWorkstation>
   {
-    /// <summary>
-    /// These properties lack DataMember, so under DataContract they are not serialized.
-    /// </summary>
+    [DataMember]
     public IMachineId MachineId { get; set; }
 
+    [DataMember]
     public OwnerCredentials Owner { get; set; }
   } // SelectWorkstationQuery
 } // CommandPattern.Queries

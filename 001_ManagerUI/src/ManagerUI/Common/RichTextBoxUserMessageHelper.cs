@@ -34,6 +34,7 @@ namespace ManagerUI.Common
 
       browser.Document.ExecCommand("SelectAll", false, null);
       browser.Document.ExecCommand("Copy", false, null);     
+      browser.Dispose();
 
       bool readOnly = richTextBox.ReadOnly;
       // Paste is refused by a read-only box, so the flag is lifted only for the paste and then

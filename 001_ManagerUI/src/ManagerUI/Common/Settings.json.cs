@@ -43,7 +43,13 @@ namespace ManagerUI.Common
       {
         string jsonString = File.ReadAllText(file_, System.Text.Encoding.UTF8 );
         var mStrm = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(jsonString));
-        settings = new DataContractJsonSerializer(typeof(Settings)).ReadObject(mStrm) as Settings;
+        try
+        {
+          settings = new DataContractJsonSerializer(typeof(Settings)).ReadObject(mStrm) as Settings;
+        }
+        catch (SerializationException)
+        {
+        }
         mStrm.Close();
       }
 

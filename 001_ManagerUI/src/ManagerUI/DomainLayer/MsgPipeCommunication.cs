@@ -157,7 +157,7 @@ namespace ManagerUI.DomainLayer
         
         public static bool IsEmpty(this string input)
         {
-            return String.IsNullOrEmpty(input) && String.IsNullOrWhiteSpace(input);
+            return String.IsNullOrEmpty(input) || String.IsNullOrWhiteSpace(input);
         }
     }
 }

@@ -177,9 +177,10 @@ namespace ManagerUI.DomainLayer
    
             // Registry.LocalMachine is a shared static key, and this using disposes it.
             using (var localmachine = Registry.LocalMachine)
+            using (var service = localmachine.OpenSubKey(key))
             {
                 // ImagePath may hold %VARIABLES%, which are expanded below.
-                string rawImagePath = localmachine.OpenSubKey(key).GetValue("ImagePath").ToString();
+                string rawImagePath = service.GetValue("ImagePath").ToString();
                 return Environment.ExpandEnvironmentVariables(rawImagePath);
             }           
         }

@@ -456,10 +456,12 @@ namespace ManagerUI.PresentationLayer
             }
             else
             {
-                var fallback = new FolderBrowserDialog();
-                if (fallback.ShowDialog() == DialogResult.OK)
+                using (var fallback = new FolderBrowserDialog())
                 {
-                    selectFolderInput.Text = fallback.SelectedPath;
+                    if (fallback.ShowDialog() == DialogResult.OK)
+                    {
+                        selectFolderInput.Text = fallback.SelectedPath;
+                    }
                 }
             }
         }

@@ -240,10 +240,12 @@ namespace ManagerUI.PresentationLayer
             }
             else
             {
-                var folderBrowser = new FolderBrowserDialog();
-                if (folderBrowser.ShowDialog() == DialogResult.OK)
+                using (var folderBrowser = new FolderBrowserDialog())
                 {
-                    selectFolderInput.Text = folderBrowser.SelectedPath;
+                    if (folderBrowser.ShowDialog() == DialogResult.OK)
+                    {
+                        selectFolderInput.Text = folderBrowser.SelectedPath;
+                    }
                 }
             }
         }

@@ -16,7 +16,7 @@ namespace CommandPattern.Queries {
         public IOwnerCredentials Owner { get; set; }
 
         [DataMember]
-        public string TypeName { get { return GetType().Name; } }
+        public string TypeName { get { return GetType().Name; } set { } } // the setter for serialization needs
 
         #endregion
     }

@@ -15,6 +15,7 @@ namespace CommandPattern.Queries
             // Serialized as a member so the receiver gets the runtime type name, such as
             // "SelectOwnerByIdQuery".
             get { return GetType().Name; }
+            set { } // for serialization needs
         }
     }
 }

@@ -12,7 +12,7 @@ namespace ManagerUI.DomainLayer.QueryHandler
             var nullOrWhiteSpace = string.IsNullOrWhiteSpace(input);
             // Null, empty and whitespace-only all count as empty, since IsNullOrWhiteSpace is true
             // for each of them.
-            return nullOrEmpty & nullOrWhiteSpace;
+            return nullOrEmpty | nullOrWhiteSpace;
         }
 
         public static bool IsUnknown(this string input)
