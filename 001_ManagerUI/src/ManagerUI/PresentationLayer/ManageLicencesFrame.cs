@@ -372,8 +372,8 @@ namespace ManagerUI.PresentationLayer
 
         /// <summary>
         /// Runs as a continuation, off the UI thread, so the list is updated through ResetObjects'
-        /// Invoke and enabling and the wait cursor go through ThreadedSetter. A successful result of another type
-        /// leaves the list unchanged.
+        /// Invoke, and enabling and the wait cursor go through ThreadedSetter. A successful result of
+        /// another type leaves the list unchanged.
         /// </summary>
         private void processSelectResult<T>(Task<T> parent_task)
         {
