@@ -74,6 +74,7 @@ namespace ManagerUI.Tests
                 {
                     Environment.SetEnvironmentVariable("LICENCE_MANAGER_EXE", null);
                     File.Delete(settingsJson);
+                    File.Delete(Path.Combine(LicenceManagerStandIn.ProgramFolder, "context.json"));
                 }
             }
         }
