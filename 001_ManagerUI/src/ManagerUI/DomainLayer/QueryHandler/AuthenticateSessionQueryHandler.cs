@@ -38,8 +38,11 @@ namespace ManagerUI.DomainLayer.QueryHandler
                 password = req.UserCredentials.PasswordHash
             };
 
-            var cache = new ContextFile();
-            cache.update(client);
+            if (response != null)
+            {
+                var cache = new ContextFile();
+                cache.update(client);
+            }
 
             return response;
         }
