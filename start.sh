@@ -7,7 +7,7 @@
 # when the program ends. Arguments are handed on to ManagerUI.exe.
 set -euo pipefail
 cd "$(dirname "$0")"
-dotnet build 001_ManagerUI/ManagerUI.csproj -nologo -v q
+dotnet build src/ManagerUI.csproj -nologo -v q
 dotnet build stubs/LicenceManager/LicenceManager.csproj -nologo -v q
 dotnet build stubs/LicensingService/LicensingService.csproj -nologo -v q
 export MONO_IOMAP=all
@@ -24,7 +24,7 @@ mono stubs/LicensingService/bin/Debug/net48/LicensingService.exe --url http://12
 pidfile=$PWD/stubs/LicenceManager/bin/Debug/net48/LicenceManager.pid
 trap 'kill $ls 2>/dev/null; [ -f "$pidfile" ] && kill "$(cat "$pidfile")" 2>/dev/null' EXIT
 
-cd 001_ManagerUI/bin/Debug/net48
+cd src/bin/Debug/net48
 mono ManagerUI.exe /start </dev/null
 if [ -n "${DISPLAY:-}" ]; then
   mono ManagerUI.exe "$@"
