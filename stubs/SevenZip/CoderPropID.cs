@@ -1,4 +1,4 @@
-// Stand-in for the LZMA SDK's SevenZip.CoderPropID and SevenZip.ICodeProgress, written for ManagerUI (GurdantClient.Commpress); not the original code.
+// Stand-in for the LZMA SDK's SevenZip.CoderPropID and SevenZip.ICodeProgress, written for ManagerUI (GurdantClient.Compress); not the original code.
 namespace SevenZip
 {
     /// <summary>

@@ -1,4 +1,4 @@
-// Stand-in for the LZMA SDK's SevenZip.Compression.LZMA.Encoder, written for ManagerUI (GurdantClient.Commpress); it hands the work to SharpCompress, not the original code.
+// Stand-in for the LZMA SDK's SevenZip.Compression.LZMA.Encoder, written for ManagerUI (GurdantClient.Compress); it hands the work to SharpCompress, not the original code.
 using System;
 using System.IO;
 using SharpCompress.Compressors.LZMA;

@@ -29,8 +29,7 @@ namespace ManagerUI.Common
     /// </summary>
     public static ApplicationUpdaterLegend Create()
     {
-      return (ApplicationUpdaterLegend)
-             new ApplicationUpdaterLegend().Clone(new ApplicationUpdaterLegend_EN());
+      return new ApplicationUpdaterLegend().Clone(new ApplicationUpdaterLegend_EN());
     }
 
     public ApplicationUpdaterLegend_EN()
@@ -48,8 +47,7 @@ namespace ManagerUI.Common
   {
     public static ApplicationUpdaterLegend Create()
     {
-      return (ApplicationUpdaterLegend)
-             new ApplicationUpdaterLegend().Clone(new ApplicationUpdaterLegend_RU());
+      return new ApplicationUpdaterLegend().Clone(new ApplicationUpdaterLegend_RU());
     }
 
     public ApplicationUpdaterLegend_RU()

@@ -12,12 +12,12 @@ namespace ManagerUI.Common
       // that repeats its cause's message does not print it twice.
       var mess = ex.Message;
 
-      for (var InnerException = ex.InnerException;
-        InnerException != null; InnerException = InnerException.InnerException)
+      for (var inner = ex.InnerException;
+        inner != null; inner = inner.InnerException)
       {
-        if (!mess.Contains(InnerException.Message))
+        if (!mess.Contains(inner.Message))
         {
-          mess += "\n" + InnerException.Message;
+          mess += "\n" + inner.Message;
         }
       }
 

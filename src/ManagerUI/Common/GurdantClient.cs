@@ -33,7 +33,7 @@ namespace ManagerUI.Common
         }
 
         /// <summary>
-        /// Setup crypt to use for requRequestsManagersComponent
+        /// Setup crypt to use for requests to the manager's component
         /// </summary>
         /// <param name="h">Guardant ovject</param>
         /// <returns></returns>
@@ -89,7 +89,7 @@ namespace ManagerUI.Common
       public void WriteKeys(UInt32 key, byte[] content) 
       {
         // Compression comes before the size check, so the limit applies to the packed size.
-        content = Commpress(content); // Pack to LZMA
+        content = Compress(content); // Pack to LZMA
 
         // Two bytes are reserved for the length. The limit is 0x400 * 0x1000 = 4,194,304 bytes.
         // Oversized data is not written and the caller is not told.
@@ -177,7 +177,7 @@ namespace ManagerUI.Common
           throw new Exception(errMsg);
         }         
       }
-      private byte[] Commpress(byte[] content)
+      private byte[] Compress(byte[] content)
       {
         // 1 << 23 gives an 8 MiB dictionary.
         Int32 dictionary = 1 << 23;
@@ -195,12 +195,12 @@ namespace ManagerUI.Common
                             };
         // Values pair with propIDs by position, so both arrays must keep the same order.
         object[] properties = { 
-                            (Int32) dictionary,
-                            (Int32) 2,
-                            (Int32) 3,
-                            (Int32) 0,
-                            (Int32) 2,
-                            (Int32) 128,
+                            dictionary,
+                            2,
+                            3,
+                            0,
+                            2,
+                            128,
                             "bt4",
                             eos
                               };

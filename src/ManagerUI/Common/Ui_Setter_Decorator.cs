@@ -116,7 +116,7 @@ namespace ManagerUI.Common
   {
     private IControlPropertySetter<TValue> decoratee;
 
-    #region IControlValueDecorator Members
+    #region IControlPropertyDecorator Members
     public IControlPropertySetter<TValue> Decoratee 
     { 
       get
@@ -141,7 +141,7 @@ namespace ManagerUI.Common
     }
     #endregion
 
-    #region IControlValueSetter<TValue> Members
+    #region IControlPropertySetter<TValue> Members
 
     public abstract void Set(TValue value);
 

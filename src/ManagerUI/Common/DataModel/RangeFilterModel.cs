@@ -84,10 +84,7 @@ namespace ManagerUI.Common.DataModel
             var left = From.Compare(address);
             var right = To.Compare(address);
 
-            var x = left <= 0;
-            var y = right >= 0;
-
-            return x && y;
+            return left <= 0 && right >= 0;
         }
 
         public override string ToCommand(uint dongleId)
