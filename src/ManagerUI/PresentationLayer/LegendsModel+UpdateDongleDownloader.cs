@@ -56,9 +56,8 @@ namespace ManagerUI.PresentationLayer
     {
         public static UpdateDongleDialogLegend Create()
         {
-            // Clone is not shown here, so its copy semantics are not asserted; the result is typed
-            // as the base class, so callers get a plain UpdateDongleDialogLegend rather than the
-            // locale subclass.
+            // Clone copies the English values onto a plain base instance, so callers get an
+            // UpdateDongleDialogLegend rather than the locale subclass.
             return new UpdateDongleDialogLegend().Clone<UpdateDongleDialogLegend>(new UpdateDongleDialogLegend_EN());
         }
 

@@ -15,7 +15,6 @@ namespace ManagerUI.PresentationLayer
         public static bool IsValid(this IOwnerExtended owner)
         {
             ISpecification<string> v_notEmpty = new Specification<string>(o => o.NotEmpty());
-            ISpecification<string> v_IsNumeric = new Specification<string>(o => o.IsNumeric());
             ISpecification<string> v_Email = new Specification<string>(o =>
                 {
                     try
@@ -31,14 +30,13 @@ namespace ManagerUI.PresentationLayer
                     }
                 });
 
-            var v1 = v_notEmpty.And(v_IsNumeric);
-            var v2 = v_Email.IsSatisfied(owner.Email);
+            var validEmail = v_Email.IsSatisfied(owner.Email);
             // && binds before ||, so either first and last name are both given, or the full name
             // is.
-            var v3 =  v_notEmpty.IsSatisfied(owner.FirstName) &&
+            var hasName = v_notEmpty.IsSatisfied(owner.FirstName) &&
                              v_notEmpty.IsSatisfied(owner.LastName) ||
                                      v_notEmpty.IsSatisfied(owner.FullName);
-            return v2 && v3;
+            return validEmail && hasName;
         }
     }
 }

@@ -51,9 +51,8 @@ public class LoginDialogLegend_EN : LoginDialogLegend
 {
     public static LoginDialogLegend Create()
     {
-        // Clone is an extension method not shown here, so its copy semantics are unknown. The call
-        // returns an instance typed as the base LoginDialogLegend, which holds the English values,
-        // instead of the derived type.
+        // Clone copies the English values onto a plain LoginDialogLegend, so callers get the base
+        // type instead of the derived one.
         return new LoginDialogLegend().Clone<LoginDialogLegend>(new LoginDialogLegend_EN());
     }
     

@@ -23,7 +23,6 @@ namespace ManagerUI.PresentationLayer
             RestorePasswordSuccessMessage = "Письмо отправлено на указанный адрес";
             SuccessMessage = "Авторизация прошла успешно";
             FailureMessage = "Операция не выполнена";
-            ErrorName = "Ошибка";
             cancelButton = "Отмена";
             acceptButton = "Авторизация";
             DoneButton = "Завершить";

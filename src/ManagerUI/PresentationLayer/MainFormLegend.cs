@@ -19,7 +19,7 @@ namespace ManagerUI.PresentationLayer
         public String Form { get; set; }
 
         /// <summary>
-        /// Locale holds a short code, "EN" or "RU" in the subclasses shown. Nothing here checks the
+        /// Locale holds a short code, "EN" or "RU" in the subclasses. Nothing here checks the
         /// value.
         /// </summary>
         [DataMember]
@@ -119,7 +119,6 @@ namespace ManagerUI.PresentationLayer
             Tools_ManageLicences = "Manage Licences";
             Tools_ManageService = "Manage Service";
             Tools_RegisterUser = "Register User";
-            Tools_InitUser = "Set User Credentials";
             Tools_InitUser = "Set User Credentials";
             Tools_Settings = "Settings";
             MenuItem_Help = "Help";

@@ -31,7 +31,6 @@ namespace ManagerUI.PresentationLayer
             Tools_ManageService = "Manage Service";
             Tools_RegisterUser = "Register User";
             Tools_InitUser = "Set User Credentials";
-            Tools_InitUser = "Set User Credentials";
             Tools_Settings = "Settings";
             Tools_ActivateAndBurnDongle = "Activate lincence";
             Tools_UpdateDongle = "Update dongle";

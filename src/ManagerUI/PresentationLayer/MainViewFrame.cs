@@ -66,7 +66,7 @@ namespace ManagerUI.PresentationLayer
                 // The menu opens only when the click lies on the focused row. Extend is enabled
                 // only for DorritecSoftware keys.
                 if (dongleView.FocusedItem != null
-                    && dongleView.FocusedItem.Bounds.Contains(e.Location) == true
+                    && dongleView.FocusedItem.Bounds.Contains(e.Location)
                     && dongleView.SelectedObject is IDongleModel)
                 {
                     if (((IDongleModel)dongleView.SelectedObject).Type == DongleType.DorritecSoftware)
@@ -80,7 +80,7 @@ namespace ManagerUI.PresentationLayer
                     contextMenuStrip1.Show(System.Windows.Forms.Cursor.Position);
                 }
                 else if (dongleView.FocusedItem != null
-                    && dongleView.FocusedItem.Bounds.Contains(e.Location) == true)
+                    && dongleView.FocusedItem.Bounds.Contains(e.Location))
                 {
                     IProductModel p = dongleView.SelectedObject as IProductModel;
 

@@ -411,7 +411,7 @@ namespace ManagerUI.PresentationLayer
 
         private void HideConsole()
         {
-            if (_consoleShown == true)
+            if (_consoleShown)
             {
                 this.console_panel.Hide();
 
@@ -423,7 +423,7 @@ namespace ManagerUI.PresentationLayer
 
         private void ShowConsole()
         {
-            if (_consoleShown == false)
+            if (!_consoleShown)
             {
                 this.console_panel.Show();
                 _consoleShown = true;
@@ -512,7 +512,7 @@ namespace ManagerUI.PresentationLayer
             return null;
         }
 
-        private void refres()
+        private void refresh()
         {
             // A refresh asked for while the worker is still busy is not started again.
             if (_worker.IsBusy) return;
@@ -530,7 +530,7 @@ namespace ManagerUI.PresentationLayer
 
         private void refreshButton_Click(object sender, EventArgs e)
         {
-            refres();
+            refresh();
         }
 
         private bool IsStationRegistered()
@@ -562,7 +562,7 @@ namespace ManagerUI.PresentationLayer
                     dialog.ShowDialog();
                     // The refresh runs after the dialog closes so the main view shows licence
                     // changes. It runs on the worker, not here.
-                    refres();
+                    refresh();
                 }
 
             }
@@ -575,9 +575,7 @@ namespace ManagerUI.PresentationLayer
         private void optionsToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
-            string execpath;
-
-            execpath = null;
+            string execpath = null;
             // Tries up to 5 times to get the service path, restarting the service after each
             // failure. That means at most 5 restarts. If all 5 fail, execpath stays null and the
             // dialog still opens with it.
@@ -604,7 +602,7 @@ namespace ManagerUI.PresentationLayer
 
                 break;
 
-            } while ((attempts > 0));
+            } while (attempts > 0);
 
             var registrar = new ControlSetterRegistrar();
 
@@ -655,19 +653,19 @@ namespace ManagerUI.PresentationLayer
         {
             TryShowDialog(_getForm.Handle("HwActivateDialog"), null);
             // The refresh runs whatever the dialog's outcome was.
-            this.refres();
+            this.refresh();
         }
 
         private void Tools_HwBurnFile_Click(object sender, EventArgs e)
         {
             TryShowDialog(_getForm.Handle("HwBurnFileDialog"), null);
-            this.refres();
+            this.refresh();
         }
 
         private void Tools_HwSaveFile_Click(object sender, EventArgs e)
         {
             TryShowDialog(_getForm.Handle("HwSaveFileDialog"), null);
-            this.refres();
+            this.refresh();
         }
 
         private void Tools_SendCodeword_Click(object sender, EventArgs e)

@@ -106,7 +106,7 @@ namespace ManagerUI.PresentationLayer
 
                 // A licence with no products and at least one warning cannot be bound. With no
                 // warnings it falls through to the fingerprint test.
-                if ((licence.Products == null || licence.Products.Count == 0))
+                if (licence.Products == null || licence.Products.Count == 0)
                 {
                     if (licence.Warnings != null && licence.Warnings.Count > 0)
                         return LicenceType.None;
@@ -668,8 +668,8 @@ namespace ManagerUI.PresentationLayer
             {
                 foreach (var lic in objs)
                 {
-                    var deleted = _currentLics.FirstOrDefault(x => x.DongleId == lic.DongleId);
-                    if (deleted == null)
+                    var previous = _currentLics.FirstOrDefault(x => x.DongleId == lic.DongleId);
+                    if (previous == null)
                     {
                         dongleView.SelectedObject = lic;
                         _state.ChangeState(lic);
@@ -698,11 +698,11 @@ namespace ManagerUI.PresentationLayer
         /// </summary>
         private void addDongleButton_Click(object sender, EventArgs e)
         {
-            var info = _queryProcessor.Process<Func<object, Form>>(new GetFormFactoryQuery { Name = "CreateKeyDialog" });
+            var factory = _queryProcessor.Process<Func<object, Form>>(new GetFormFactoryQuery { Name = "CreateKeyDialog" });
 
-            using (var key = info(_defaultOutput))
+            using (var dialog = factory(_defaultOutput))
             {
-                if (key.ShowDialog() == DialogResult.OK)
+                if (dialog.ShowDialog() == DialogResult.OK)
                 {
                     refresh();
                 }
@@ -728,14 +728,14 @@ namespace ManagerUI.PresentationLayer
                 exist.Add(((ManageLicencesLicenceViewModel)o).DongleId);
             }
 
-            var setter = new ControlSetterRegistrar();
+            var registrar = new ControlSetterRegistrar();
 
-            using (var licDialog = new AddLicenceDialog(licDialogLegend, setter, _queryProcessor, _commandProcessor, _defaultOutput))
+            using (var licDialog = new AddLicenceDialog(licDialogLegend, registrar, _queryProcessor, _commandProcessor, _defaultOutput))
             {
                 licDialog.InitializeKey(exist, selectedId);
-                setter.InitializeWith<IAddLicenceDialogLegend>(licDialog);
+                registrar.InitializeWith<IAddLicenceDialogLegend>(licDialog);
                 licDialog.InitializeCustomSetters();
-                setter.PopulateWith(licDialogLegend);
+                registrar.PopulateWith(licDialogLegend);
 
                 if (licDialog.ShowDialog() == DialogResult.OK)
                 {

@@ -51,7 +51,7 @@ namespace ManagerUI.PresentationLayer
                         new WizardNavigationControlState(WizardNavigationControlType.Previous, WizardNavigationControlStatus.Enabled),
                         new WizardNavigationControlState(WizardNavigationControlType.Finish, WizardNavigationControlStatus.Enabled),
                     };
-                };
+                }
 
                 return _last;
             } 

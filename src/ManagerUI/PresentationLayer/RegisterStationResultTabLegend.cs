@@ -93,8 +93,7 @@ namespace ManagerUI.PresentationLayer
       /// </summary>
       public static RegisterStationResultTabLegend Create()
       {
-        RegisterStationResultTabLegend stub = new RegisterStationResultTabLegend();
-        return stub.Clone<RegisterStationResultTabLegend>(new RegisterStationResultTabLegend_RU());
+        return new RegisterStationResultTabLegend().Clone<RegisterStationResultTabLegend>(new RegisterStationResultTabLegend_RU());
       }
 
       public RegisterStationResultTabLegend_RU()
@@ -125,8 +124,7 @@ namespace ManagerUI.PresentationLayer
     {
       public static RegisterStationAliasTabLegend Create()
       {
-        RegisterStationAliasTabLegend stub = new RegisterStationAliasTabLegend();
-        return stub.Clone<RegisterStationAliasTabLegend>(new RegisterStationAliasTabLegend_RU());
+        return new RegisterStationAliasTabLegend().Clone<RegisterStationAliasTabLegend>(new RegisterStationAliasTabLegend_RU());
       }
 
       public RegisterStationAliasTabLegend_RU()
@@ -148,8 +146,7 @@ namespace ManagerUI.PresentationLayer
     {
       public static RegisterStationResultTabLegend Create()
       {
-        RegisterStationResultTabLegend stub = new RegisterStationResultTabLegend();
-        return stub.Clone<RegisterStationResultTabLegend>(new RegisterStationResultTabLegend_EN());
+        return new RegisterStationResultTabLegend().Clone<RegisterStationResultTabLegend>(new RegisterStationResultTabLegend_EN());
       }
 
       public RegisterStationResultTabLegend_EN()
@@ -179,8 +176,7 @@ namespace ManagerUI.PresentationLayer
     {
       public static RegisterStationAliasTabLegend Create()
       {
-        RegisterStationAliasTabLegend stub = new RegisterStationAliasTabLegend();
-        return stub.Clone<RegisterStationAliasTabLegend>(new RegisterStationAliasTabLegend_EN());
+        return new RegisterStationAliasTabLegend().Clone<RegisterStationAliasTabLegend>(new RegisterStationAliasTabLegend_EN());
       }
 
       public RegisterStationAliasTabLegend_EN()

@@ -102,8 +102,7 @@ namespace ManagerUI.PresentationLayer
       /// </summary>
       public static RegisterStationWizardLegend Create()
       {
-        RegisterStationWizardLegend stub = new RegisterStationWizardLegend();
-        return stub.Clone<RegisterStationWizardLegend>(new RegisterStationWizardLegend_EN());
+        return new RegisterStationWizardLegend().Clone<RegisterStationWizardLegend>(new RegisterStationWizardLegend_EN());
       }
 
       public RegisterStationWizardLegend_EN()
@@ -136,8 +135,7 @@ namespace ManagerUI.PresentationLayer
       /// </summary>
       public static RegisterStationWizardLegend Create()
       {
-        RegisterStationWizardLegend stub = new RegisterStationWizardLegend();
-        return stub.Clone<RegisterStationWizardLegend>(new RegisterStationWizardLegend_RU());
+        return new RegisterStationWizardLegend().Clone<RegisterStationWizardLegend>(new RegisterStationWizardLegend_RU());
       }
 
       public RegisterStationWizardLegend_RU()

@@ -240,8 +240,7 @@ namespace ManagerUI.PresentationLayer
 			_setters.GetValue("acceptButton").SetEnabled(false);
 			_setters.GetValue("acceptButton").SetOnClick(on_accept_click);
 
-			var sink = new CompositeSink { OutputList = new List<IOutputSink> { new ControlTextSink(_setters.GetValue(FooterText).TextSetter) } };
-			_output = sink;
+			_output = new CompositeSink { OutputList = new List<IOutputSink> { new ControlTextSink(_setters.GetValue(FooterText).TextSetter) } };
 		}
 
 		void SetActivationCode()
@@ -300,7 +299,7 @@ namespace ManagerUI.PresentationLayer
 
         String MakeProductListHtmlMessage()
         {
-            string productItem = string.Empty;
+            string productList = string.Empty;
             
             // Throws if _appendedProducts is null; the shown caller runs this only for a valid
             // result.
@@ -321,23 +320,23 @@ namespace ManagerUI.PresentationLayer
                     // is the day before expiry. Example: expires 11 March 2025 → "по 10.03.2025".
                     var date = dateFrom.Add(p.Expires.Value - dateFrom);
                     date = date.AddDays(-1.0);
-                    productItem += string.Format("- \"{0}\". с {1} по {2}", name, dateFrom.ToShortDateString(), date.ToShortDateString());
+                    productList += string.Format("- \"{0}\". с {1} по {2}", name, dateFrom.ToShortDateString(), date.ToShortDateString());
                 }
                 else
                 {
                     // Products without expiry are listed as lifetime from the start date.
-                    productItem += string.Format("- \"{0}\". Lifetime с {1}", name, DateTime.Parse(activateFromTextBox.Text).ToShortDateString());
+                    productList += string.Format("- \"{0}\". Lifetime с {1}", name, DateTime.Parse(activateFromTextBox.Text).ToShortDateString());
                 }
 
-                productItem += "<br>";
+                productList += "<br>";
             }
 
-            return productItem;
+            return productList;
         }
 
         String MakeProductListMessage()
         {
-            string productItem = string.Empty;
+            string productList = string.Empty;
 
             foreach (var p in _appendedProducts)
             {
@@ -353,15 +352,15 @@ namespace ManagerUI.PresentationLayer
                     var dateFrom = DateTime.Parse(activateFromTextBox.Text);
                     var date = dateFrom.Add(p.Expires.Value - dateFrom);
                     date = date.AddDays(-1.0);
-                    productItem += string.Format("\"{0}\". с {1} по {2}\r\n", name, dateFrom.ToShortDateString(), date.ToShortDateString());
+                    productList += string.Format("\"{0}\". с {1} по {2}\r\n", name, dateFrom.ToShortDateString(), date.ToShortDateString());
                 }
                 else
                 {
-                    productItem += string.Format("\t-\"{0}\". Lifetime с {1}\r\n", name, DateTime.Parse(activateFromTextBox.Text).ToShortDateString());
+                    productList += string.Format("\t-\"{0}\". Lifetime с {1}\r\n", name, DateTime.Parse(activateFromTextBox.Text).ToShortDateString());
                 }
             }
 
-            return productItem;
+            return productList;
         }
 
         bool SimpleUserVerify()
@@ -383,8 +382,7 @@ namespace ManagerUI.PresentationLayer
                             : "Активация лицензии",
                 };
 
-            var html = _checkWarningMessage;
-            RichTextBoxUserMessageHelper.SetHtml(ref dialog.messageBox, html);
+            RichTextBoxUserMessageHelper.SetHtml(ref dialog.messageBox, _checkWarningMessage);
 
             return DialogResult.OK == dialog.ShowDialog(this);
         }

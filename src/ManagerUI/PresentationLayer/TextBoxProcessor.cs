@@ -19,7 +19,6 @@ namespace ManagerUI.PresentationLayer
 
         public void Process(TextBox box)
         {
-            var boxValue = box.Text.RemoveWhitespace();
             if (validator.IsValid)
                 onValid();
             else onInvalid();

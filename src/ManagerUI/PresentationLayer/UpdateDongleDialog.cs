@@ -123,7 +123,7 @@ namespace ManagerUI.PresentationLayer
 
             // With no keys FirstOrDefault yields 0, which matches no item, so the accept button
             // stays disabled.
-            DongleBoxInput.SelectedItem = (DongleBoxInput.Items.Cast<uint>().FirstOrDefault());
+            DongleBoxInput.SelectedItem = DongleBoxInput.Items.Cast<uint>().FirstOrDefault();
 
             UpdateData();
         }
