@@ -13,11 +13,11 @@ namespace CommandPattern
 		public static X509Certificate ReadCertificate(string pwd)
 		{
 			var asm = Assembly.GetExecutingAssembly();
-			var path = asm.GetManifestResourceNames().FirstOrDefault(x => x.Contains(".cer"));
+			var resourceName = asm.GetManifestResourceNames().FirstOrDefault(x => x.Contains(".cer"));
 
-			if (!string.IsNullOrEmpty(path))
+			if (!string.IsNullOrEmpty(resourceName))
 			{
-				using (var stream = asm.GetManifestResourceStream(path))
+				using (var stream = asm.GetManifestResourceStream(resourceName))
 				{
 					if (stream != null)
 					{
@@ -31,7 +31,7 @@ namespace CommandPattern
 			return null;
 		}
 
-		public static TSoapClient InitSoapClient<TSoapClient>(Func<TSoapClient> getClient, string password, string exceptedCache)
+		public static TSoapClient InitSoapClient<TSoapClient>(Func<TSoapClient> getClient, string password, string expectedCertHash)
 			where TSoapClient : SoapHttpClientProtocol
 		{
 			if (getClient == null)
@@ -39,7 +39,7 @@ namespace CommandPattern
 				throw new ArgumentNullException("getClient");
 			}
 
-			ServicePointManager.ServerCertificateValidationCallback += (sender, cert, chain, error) => cert.GetCertHashString() == exceptedCache || error == SslPolicyErrors.None;
+			ServicePointManager.ServerCertificateValidationCallback += (sender, cert, chain, error) => cert.GetCertHashString() == expectedCertHash || error == SslPolicyErrors.None;
 
 			var client = getClient();
 
@@ -48,12 +48,12 @@ namespace CommandPattern
 				throw new ApplicationException("Failed to construct soap client instance");
 			}
 
-			var variable = ReadCertificate(password);
-			if (variable != null)
+			var certificate = ReadCertificate(password);
+			if (certificate != null)
 			{
 				ServicePointManager.Expect100Continue = true;
 				ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
-				client.ClientCertificates.Add(variable);
+				client.ClientCertificates.Add(certificate);
 			}
 
 			return client;

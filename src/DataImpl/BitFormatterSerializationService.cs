@@ -39,9 +39,7 @@ namespace DataImpl
 					stream.Write(buffer, 0, buffer.Length);
 					stream.Position = 0;
 
-                    T result = (T)formatter.Deserialize(stream);
-
-					return result;
+                    return (T)formatter.Deserialize(stream);
 				}
 			} 
 			catch (Exception ex) { 

@@ -39,9 +39,7 @@ namespace DataImpl
                     stream.Position = 0;
 
                     DataContractSerializer serializer = new DataContractSerializer(typeof(T));
-                    var result = (T)serializer.ReadObject(stream);
-
-                    return result;
+                    return (T)serializer.ReadObject(stream);
                 }
             }
             catch (Exception ex) {

@@ -30,19 +30,19 @@ namespace DataImpl
 
         public static Email Parse(string email)
         {
-            string[] s1 = email.Split('@');
-            if (s1.Length != 2) throw new ApplicationException("Invalid format.");
+            string[] parts = email.Split('@');
+            if (parts.Length != 2) throw new ApplicationException("Invalid format.");
 
             Email e = new Email();
-            e.Name = s1[0]; // user name or an alias
-            int l = s1[1].LastIndexOf('.');
-            if (l < 0) throw new ApplicationException("Invalid format.");
-            string[] s2 = { s1[1].Substring(0, l), s1[1].Substring(l + 1) };
+            e.Name = parts[0]; // user name or an alias
+            int dotIndex = parts[1].LastIndexOf('.');
+            if (dotIndex < 0) throw new ApplicationException("Invalid format.");
+            string[] domainParts = { parts[1].Substring(0, dotIndex), parts[1].Substring(dotIndex + 1) };
 
-            if (s2 == null) throw new ApplicationException("Invalid format.");
-            int n = s2.Length;
-            e.TLD = s2[n - 1];
-            e.SLD = s2[0];
+            if (domainParts == null) throw new ApplicationException("Invalid format.");
+            int n = domainParts.Length;
+            e.TLD = domainParts[n - 1];
+            e.SLD = domainParts[0];
 
             return e;
         }

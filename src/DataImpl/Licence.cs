@@ -92,6 +92,6 @@ namespace DataImpl
         {
             products = new List<ProductItem>();
         }
-    };
+    }
 
 }

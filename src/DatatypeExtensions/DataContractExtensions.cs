@@ -27,8 +27,7 @@ namespace DatatypeExtensions
                 .ToArray();
 
             //а теперь оформляем всё в DataContract
-            DataContractSerializer ser;
-            ser = new DataContractSerializer(t, types);
+            DataContractSerializer ser = new DataContractSerializer(t, types);
 
             //вот теперь сериализуем имеющийся объект
             StringWriter sw = new StringWriter();

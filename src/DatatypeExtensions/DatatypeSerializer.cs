@@ -132,8 +132,7 @@ namespace DatatypeExtensions
                         ms.Write(buffer, 0, buffer.Length);
                         ms.Position = 0;
                         formatter.Binder = new PreMergeToMergedDeserializationBinder();
-                        object o = formatter.Deserialize(ms);
-                        result = (T) o;
+                        result = (T) formatter.Deserialize(ms);
                     }
                 }
 
@@ -168,20 +167,20 @@ namespace DatatypeExtensions
         /// <returns></returns>
         public static T TryDeserialize<T>(this string input, bool withXmlSerializer = false)
         {
-            var result = input;
-            var recursion = true;
+            var trialInput = input;
+            var retry = true;
             do
             {
                 try
                 {
-                    return Deserialize<T>(result, withXmlSerializer);
+                    return Deserialize<T>(trialInput, withXmlSerializer);
                 }
                 catch(Exception ex)
                 {
                     var msg = ex.Message;
-                    recursion = fix_input(ref result);
+                    retry = fix_input(ref trialInput);
                 }
-            } while (recursion);
+            } while (retry);
 
             return default (T);
         }
@@ -293,8 +292,7 @@ namespace DatatypeExtensions
                         var serializer = new DataContractSerializer(input.GetType());
                         serializer.WriteObject(ms, input);
                         ms.Position = 0;
-                        string result = reader.ReadToEnd();
-                        return result;
+                        return reader.ReadToEnd();
                     }
                 }
 

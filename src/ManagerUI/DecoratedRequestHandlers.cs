@@ -55,8 +55,7 @@ namespace ManagerUI
 
     public bool Handle(TRequest req)
     {
-      // Commands have no result type, so bool stands in as the type argument to match the
-      // handler's return.
+      // Commands are requests with a Boolean result, so bool is their type argument.
       _helper.SetNecessaryProperties<bool>(req);
       return _handler.Handle(req);
     }

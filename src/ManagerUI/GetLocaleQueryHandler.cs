@@ -5,7 +5,7 @@ using ManagerUI.Properties;
 namespace ManagerUI {
   internal class GetLocaleQueryHandler : IQueryHandler<GetLocaleQuery, string> {
     public string Handle(GetLocaleQuery query) {
-      // Returns whatever is stored in user settings, which may be empty if nothing was ever saved.
+      // Returns the stored user setting, or its default "RU" when none was saved.
       return Settings.Default.UILocale;
     }
   }

@@ -139,9 +139,9 @@ namespace ManagerUI
             return container;
         }
 
-        private static IEnumerable<Type> ProgramHandlers(Container container, Type handler)
+        private static IEnumerable<Type> ProgramHandlers(Container container, Type handlerType)
         {
-            return container.GetTypesToRegister(handler, new[] { typeof(Program).Assembly })
+            return container.GetTypesToRegister(handlerType, new[] { typeof(Program).Assembly })
                 .Where(t => t.Namespace != null && t.Namespace.StartsWith("ManagerUI"));
         }
     }

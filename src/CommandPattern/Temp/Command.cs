@@ -75,7 +75,7 @@ namespace CommandPattern.Temp
 			var queryHandler = new QueryHandler();
 
 			var excHandlerCmd = new ExceptionHandler<Command, bool>(cmdHandler);
-			var excHandlerQuu = new ExceptionHandler<Query, string>(queryHandler);
+			var excHandlerQuery = new ExceptionHandler<Query, string>(queryHandler);
 
 			var compositeCmdHandler = new CompositeHandler<Command>(new List<CommandHandler> { cmdHandler, cmdHandler, cmdHandler });
 

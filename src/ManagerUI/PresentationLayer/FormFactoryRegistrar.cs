@@ -92,18 +92,18 @@ namespace ManagerUI.PresentationLayer
 					var sink = (IOutputSink) o;
 
 					var loc = _getLocale.Handle();
-					var ruc = _locales[loc].ManageLicencesControl.CreateKeyDialogLegend;
+					var legend = _locales[loc].ManageLicencesControl.CreateKeyDialogLegend;
 					var csr = new ControlSetterRegistrar();
 					// This control gets the registrar in its constructor and its
 					// InitializeCustomSetters takes no argument, unlike the other dialogs.
-					var ctrl = new CreateKeyControl(ruc, csr, this._queryProcessor, this._commandProcessor, sink);
+					var ctrl = new CreateKeyControl(legend, csr, this._queryProcessor, this._commandProcessor, sink);
 					var frm = new DialogHost(ctrl);
 
 					csr.InitializeWith<ICreateKeyDialogLegend>(frm);
 					csr.InitializeWith<ICreateKeyDialogLegend>(ctrl);
 					frm.InitializeCustomSetters(csr);
 					ctrl.InitializeCustomSetters();
-					csr.PopulateWith(ruc);
+					csr.PopulateWith(legend);
 
 					return frm;
 				});
@@ -207,11 +207,11 @@ namespace ManagerUI.PresentationLayer
 		        {
 		            // Uses "as", so an argument of the wrong type becomes null instead of
 		            // throwing.
-		            var so = o as HwSelectKey;
+		            var selectKey = o as HwSelectKey;
 		            var loc = _getLocale.Handle();
 		            var legend = _locales[loc].HwSelectKeyDialog;
 		            var csr = new ControlSetterRegistrar();
-		            var ctrl = new HwSelectKeyDialog(legend, so);
+		            var ctrl = new HwSelectKeyDialog(legend, selectKey);
 		            var frm = new DialogHost(ctrl);
 
 		            csr.InitializeWith<IHwSelectKeyDialogLegend>(frm);

@@ -16,19 +16,19 @@ namespace ManagerUI.PresentationLayer
 	{
 		private readonly AppLocaleContainer _locales;
 		private readonly IQueryHandler<GetLocaleQuery, string> _getLocale;
-		private readonly IQueryHandler<AuthenticateSessionQuery, UserSession> _query;
+		private readonly IQueryHandler<AuthenticateSessionQuery, UserSession> _authenticate;
 		private readonly IQueryHandler<ManagerUI.Common.Query.GetResetPasswordDialogQuery, System.Windows.Forms.Form> getReset;
 
 		public GetLoginDialogQueryHandler(
 			AppLocaleContainer locales,
 			IQueryHandler<GetLocaleQuery, string> getLocale,
-			IQueryHandler<AuthenticateSessionQuery, UserSession> query,
+			IQueryHandler<AuthenticateSessionQuery, UserSession> authenticate,
 			IQueryHandler<ManagerUI.Common.Query.GetResetPasswordDialogQuery, System.Windows.Forms.Form> getReset
 			)
 		{
 			_locales = locales;
 			_getLocale = getLocale;
-			_query = query;
+			_authenticate = authenticate;
 			this.getReset = getReset;
 		}
 
@@ -43,7 +43,7 @@ namespace ManagerUI.PresentationLayer
 			var loc = _getLocale.Handle();
 			var legend = _locales[loc].LoginDialog;
 			var csr = new ControlSetterRegistrar();
-			var dlg = new LoginDialog(legend, csr, req.Sink, req.Creds, _query, this.getReset);
+			var dlg = new LoginDialog(legend, csr, req.Sink, req.Creds, _authenticate, this.getReset);
 
 			// Setters go in before PopulateWith so the legend texts reach the controls of the
 			// dialog.

@@ -136,7 +136,7 @@ namespace ManagerUI.PresentationLayer
                 {
                     // Setting Text raises TextChanged, which runs the digit check and
                     // SetKeyNumber.
-                    keyNumberTextBox.Text = args.SelcetedKey.ToString();
+                    keyNumberTextBox.Text = args.SelectedKey.ToString();
                 }
             };            
 
@@ -239,13 +239,13 @@ namespace ManagerUI.PresentationLayer
 
         private void SetKeyNumber()
         {
-            long ltmp;
+            long key;
 
             // Empty text or a number beyond long.MaxValue, e.g. "9223372036854775808", fails to
             // parse and clears the key, which disables accept.
-            if (long.TryParse(keyNumberTextBox.Text, out ltmp))
+            if (long.TryParse(keyNumberTextBox.Text, out key))
             {
-                _keyNumber = ltmp;
+                _keyNumber = key;
             }
             else
                 _keyNumber = null;               
@@ -394,11 +394,11 @@ namespace ManagerUI.PresentationLayer
         {
             var name = keyNumber.ToString() + ".v3.bin";
             // GetFullPath resolves a relative folder against the current directory.
-            var nname = Path.GetFullPath(folder) + Path.DirectorySeparatorChar + name;
+            var filePath = Path.GetFullPath(folder) + Path.DirectorySeparatorChar + name;
 
-            if (!File.Exists(nname))
+            if (!File.Exists(filePath))
                 throw new FileNotFoundException("Не нейден файл лицензии для ключа " + keyNumber.ToString());
-            return File.ReadAllBytes(nname); 
+            return File.ReadAllBytes(filePath); 
         }
 
         /// <summary>

@@ -29,7 +29,6 @@ namespace ManagerUI.PresentationLayer
             _legend = legend;
             _query = query;
             _output = sink;
-            _output = sink;
             InitializeComponent();
             SetLegend(legend);
             SetControlEnventsHandlers();
@@ -65,12 +64,12 @@ namespace ManagerUI.PresentationLayer
             };
             selectKeyButton.Click += (o, e) =>
             {
-                var selectGurdantKeyDialog = new HwSelectKey(_grd);
-                if (TryShowDialog(_getForm.Handle("HwSelectKeyDialog"), selectGurdantKeyDialog) == DialogResult.OK)
+                var args = new HwSelectKey(_grd);
+                if (TryShowDialog(_getForm.Handle("HwSelectKeyDialog"), args) == DialogResult.OK)
                 {
                     // Setting Text runs the TextChanged validation, so a picked key is checked
                     // like a typed one.
-                    keyNumberTextBox.Text = selectGurdantKeyDialog.SelcetedKey.ToString();
+                    keyNumberTextBox.Text = args.SelectedKey.ToString();
                 }
             };
         }
@@ -82,7 +81,7 @@ namespace ManagerUI.PresentationLayer
             _setters.GetValue("acceptButton").SetEnabled(false);
             _setters.GetValue("acceptButton").SetOnClick(on_accept_click);
             // From here on, output goes to the earlier sink and also to the footer.
-            var output = new CompositeSink
+            _output = new CompositeSink
             {
                 OutputList = new List<IOutputSink>
                 {
@@ -90,7 +89,6 @@ namespace ManagerUI.PresentationLayer
                     new ControlTextSink(_setters.GetValue(FooterText).TextSetter)
                 }
             };
-            _output = output;
         }
         void SetKeyNumber()
         {
@@ -187,8 +185,7 @@ namespace ManagerUI.PresentationLayer
                 throw new FileNotFoundException("Не нейден файл лицензии для ключа " + keyNumber.ToString());
             }
 
-            var fileContent = File.ReadAllBytes(filePath);            
-            return fileContent;
+            return File.ReadAllBytes(filePath);
         }
         /// <summary>
         /// Example: "Key" becomes "KEY:".

@@ -114,10 +114,10 @@ namespace ManagerUI.PresentationLayer.Hardware
                         _grd = new GurdantClient();
                     var args = new HwSelectKey(_grd);
                     if (TryShowDialog(_getForm.Handle("HwSelectKeyDialog"), args) == DialogResult.OK
-                        && args.SelcetedKey.HasValue)
+                        && args.SelectedKey.HasValue)
                     {
                         // Setting Text runs the same check as typing.
-                        keyNumberTextBox.Text = args.SelcetedKey.Value.ToString();
+                        keyNumberTextBox.Text = args.SelectedKey.Value.ToString();
                     }
                 }
                 catch (Exception ex)

@@ -26,7 +26,7 @@ namespace ManagerUI.PresentationLayer
         /// <summary>
         /// Null means no key has been selected yet.
         /// </summary>
-        public uint? SelcetedKey { get; set; }
+        public uint? SelectedKey { get; set; }
     }
     
 }

@@ -9,7 +9,7 @@ namespace ManagerUI.PresentationLayer
     public class HwSelectKeyDialog : UserControl
     {
         private readonly IHwSelectKeyDialogLegend _legend;
-        private readonly HwSelectKey _selcetKey;
+        private readonly HwSelectKey _selectKey;
         private ControlSetterRegistrar _setters;
 
         private IContainer components;
@@ -21,7 +21,7 @@ namespace ManagerUI.PresentationLayer
 
         public HwSelectKeyDialog(IHwSelectKeyDialogLegend legend, HwSelectKey hwSelectKey )
         {
-            _selcetKey = hwSelectKey;
+            _selectKey = hwSelectKey;
             _legend = legend;
             InitializeComponent();
             SetLegend(legend);
@@ -45,9 +45,9 @@ namespace ManagerUI.PresentationLayer
         {
             keyListBox.Items.Clear();
             // Drops the previous choice so a refreshed list never keeps a key that may be gone.
-            _selcetKey.SelcetedKey = null;
+            _selectKey.SelectedKey = null;
 
-            foreach (var k in _selcetKey.Keys())
+            foreach (var k in _selectKey.Keys())
             {
                 keyListBox.Items.Add(k);
             }
@@ -59,14 +59,14 @@ namespace ManagerUI.PresentationLayer
         {
             // Relies on InitializeCustomSetters having run first; the accept button is not a child
             // of this control and is found by the name "acceptButton".
-            _setters.GetValue("acceptButton").SetEnabled(_selcetKey.SelcetedKey != null);
+            _setters.GetValue("acceptButton").SetEnabled(_selectKey.SelectedKey != null);
         }
 
         private void keyListBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Items must be boxed uint values; a cleared selection yields null, which casts to an
             // empty uint? and disables accept.
-            _selcetKey.SelcetedKey = (uint?)keyListBox.SelectedItem;
+            _selectKey.SelectedKey = (uint?)keyListBox.SelectedItem;
             UpdateCanAccept();
         }
 
