@@ -28,9 +28,9 @@ namespace ManagerUI.DomainLayer
             _getService = getService;
             _getter = getter;
         }
-        private static void DeleteByExtension(string p, string ext)
+        private static void DeleteByExtension(string folder, string ext)
         {
-            foreach (var file in Directory.GetFiles(p, "*." + ext))
+            foreach (var file in Directory.GetFiles(folder, "*." + ext))
             {
                 File.Delete(file);
             }

@@ -15,20 +15,20 @@ namespace ManagerUI.DomainLayer
 
             string name = f.Name;
             string file_name = ResolvePath(folder, name);
-            string temp_file_name = ResolvePath(folder, name + ".old");
-            string temp_file_name_p = ResolvePath(folder, name + ".pending");
+            string backup_file_name = ResolvePath(folder, name + ".old");
+            string pending_file_name = ResolvePath(folder, name + ".pending");
 
             if (File.Exists(file_name))
 
-                File.Copy(file_name, temp_file_name, true);
+                File.Copy(file_name, backup_file_name, true);
 
 
             try
             {
                 SaveFile(folder, f, "");
 
-                if (File.Exists(temp_file_name_p))
-                    File.Delete(temp_file_name_p);
+                if (File.Exists(pending_file_name))
+                    File.Delete(pending_file_name);
 
 
                 return true;
@@ -38,12 +38,12 @@ namespace ManagerUI.DomainLayer
 
                 // The copy goes back over a file that the failed write has cut; a file that could
                 // not be opened is as it was, and its copy stays.
-                if (File.Exists(temp_file_name))
+                if (File.Exists(backup_file_name))
                 {
                     try
                     {
-                        File.Copy(temp_file_name, file_name, true);
-                        File.Delete(temp_file_name);
+                        File.Copy(backup_file_name, file_name, true);
+                        File.Delete(backup_file_name);
                     }
                     catch (IOException) { }
                     catch (UnauthorizedAccessException) { }

@@ -31,9 +31,9 @@ namespace ManagerUI.DomainLayer
             _deleter = deleter;
             _uninstaller = uninstaller;
         }
-        private static void DeleteByExtension(string p, string ext)
+        private static void DeleteByExtension(string folder, string ext)
         {
-            foreach (var file in Directory.GetFiles(p, "*." + ext))
+            foreach (var file in Directory.GetFiles(folder, "*." + ext))
             {
                 File.Delete(file);
             }
@@ -86,8 +86,7 @@ namespace ManagerUI.DomainLayer
 						}
 
 						var licenses = dongles.Where(x => x.Type == DongleType.DorritecSoftware);
-						var licenses_count = licenses.Count();
-						if (licenses_count > 0)
+						if (licenses.Count() > 0)
 						{
 							foreach (var l in licenses)
 							{

@@ -107,8 +107,8 @@ namespace ManagerUI.DomainLayer
                 {
                    
                     request.Creds = new OwnerCredentials() { Email = creds.Email, PasswordHash = creds.PasswordHash };
-                    // Validate serializes the whole request, not just the credentials, and throws
-                    // on any failure.
+                    // Validate only checks that the credentials serialize; it returns false, and
+                    // the failure is thrown here.
                     if (!request.Creds.Validate())
                     {
                        throw new ApplicationException(
@@ -154,8 +154,8 @@ namespace ManagerUI.DomainLayer
                 {
                     using (var reader = new StreamReader(stream))
                     {
-                        var arr2json = new System.Runtime.Serialization.DataContractSerializer(typeof(WebServiceRequest<TResult>));
-                        arr2json.WriteObject(stream, val);
+                        var serializer = new System.Runtime.Serialization.DataContractSerializer(typeof(WebServiceRequest<TResult>));
+                        serializer.WriteObject(stream, val);
                         stream.Position = 0;
 
                         var data = reader.ReadToEnd();

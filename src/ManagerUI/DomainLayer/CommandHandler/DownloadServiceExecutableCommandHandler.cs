@@ -29,18 +29,17 @@ namespace ManagerUI.DomainLayer.CommandHandler
             if (string.IsNullOrEmpty(ServiceFileName))
                 throw new ArgumentException("ServiceFileName");
 
-            var fileName = string.Empty;
+            var targetFolder = string.Empty;
             if (string.IsNullOrEmpty(cmd.TargetFolder))
             {
-                var baseDirectory = AppDomain.CurrentDomain.BaseDirectory;
-                fileName = baseDirectory;
+                targetFolder = AppDomain.CurrentDomain.BaseDirectory;
             }
             else
             {
-                fileName = cmd.TargetFolder;
+                targetFolder = cmd.TargetFolder;
             }
 
-            var f = Directory.EnumerateFiles(fileName, "*.*", SearchOption.TopDirectoryOnly).Where
+            var f = Directory.EnumerateFiles(targetFolder, "*.*", SearchOption.TopDirectoryOnly).Where
                 (s => s.EndsWith(".exe", StringComparison.OrdinalIgnoreCase)
                     || s.EndsWith(".dll", StringComparison.OrdinalIgnoreCase)
                 );
@@ -74,7 +73,7 @@ namespace ManagerUI.DomainLayer.CommandHandler
             }
             foreach (WebFileOutput wf in response)
             {
-                var targetDirectory = fileName;
+                var targetDirectory = targetFolder;
                 var fullFilePath = Path.GetFullPath(Path.Combine(targetDirectory, wf.Name));
                 // A returned entry whose name resolves outside the target folder, such as
                 // ..\x.dll, is skipped and not written.
@@ -88,7 +87,7 @@ namespace ManagerUI.DomainLayer.CommandHandler
                     // Length bytes of Buffer.
                     using (var fs = new FileStream(fullFilePath, FileMode.Create, FileAccess.ReadWrite))
                     {
-						fs.Write((byte[])wf.Buffer, 0, wf.Length);
+						fs.Write(wf.Buffer, 0, wf.Length);
                     }
                 }
             }

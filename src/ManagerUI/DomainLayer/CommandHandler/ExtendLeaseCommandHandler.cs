@@ -92,8 +92,7 @@ namespace ManagerUI.DomainLayer.CommandHandler {
 		/// was found.
 		/// </summary>
 		public bool Handle(ExtendLeaseCommand command) {
-			string response;
-			response = this.UpdateKey(command.DongleId);
+			string response = this.UpdateKey(command.DongleId);
 			if (response != null) {
 				throw new ApplicationException(string.Format("Unable to extend licence: {0}.\n {1}", command.DongleId, response));	
 			}

@@ -26,9 +26,9 @@ namespace ManagerUI.DomainLayer.QueryHandler
 
             // Login runs first; if it throws, the credentials below are never written to the
             // context file.
-            var request = service.Login(HandlerRequestHelper.FlattenStatic(req));
+            var reply = service.Login(HandlerRequestHelper.FlattenStatic(req));
 
-            var response = HandlerRequestHelper.ExtractStatic<UserSession>(request);
+            var response = HandlerRequestHelper.ExtractStatic<UserSession>(reply);
 
             // Only a successful login persists the email and password hash, which later runs read
             // back as preset credentials.

@@ -47,9 +47,9 @@ namespace ManagerUI.DomainLayer.QueryHandler
             try
             {
                 var service = provider.GetService();
-                var request = service.CheckProductCode(HandlerRequestHelper.FlattenStatic(query));
+                var reply = service.CheckProductCode(HandlerRequestHelper.FlattenStatic(query));
 
-                return HandlerRequestHelper.ExtractStatic<CheckProductCodeQueryResult>(request);
+                return HandlerRequestHelper.ExtractStatic<CheckProductCodeQueryResult>(reply);
             }
             catch (SoapException e)
             {

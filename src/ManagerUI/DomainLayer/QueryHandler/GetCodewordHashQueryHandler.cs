@@ -25,7 +25,7 @@ namespace ManagerUI.DomainLayer.QueryHandler
         {
             byte[] hash = new byte[32];
 
-            using (var dialog = _getForm.Handle("ElevatedRightsControl")((object)hash))
+            using (var dialog = _getForm.Handle("ElevatedRightsControl")(hash))
             {
                 var resp = dialog.ShowDialog();
                 if (resp == DialogResult.OK && !hash.SequenceEqual(new byte[32]))

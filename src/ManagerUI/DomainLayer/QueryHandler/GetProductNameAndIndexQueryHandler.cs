@@ -30,13 +30,13 @@ namespace ManagerUI.DomainLayer.QueryHandler
         {
             if(File.Exists(file_)) {
                 var fileString = File.ReadAllText(file_, Encoding.UTF8);
-                var str = new MemoryStream(Encoding.UTF8.GetBytes(fileString));
+                var stream = new MemoryStream(Encoding.UTF8.GetBytes(fileString));
                 // The file must be a JSON array of objects with number, index and name fields
                 // matching FeatureDescription.
                 var ser = new DataContractJsonSerializer(typeof(List<FeatureDescription>));
-                var descriptions = ser.ReadObject(str) as List<FeatureDescription>;
+                var descriptions = ser.ReadObject(stream) as List<FeatureDescription>;
 
-                str.Close();
+                stream.Close();
 
 
                 // The first entry with a matching number wins if numbers repeat.

@@ -25,12 +25,12 @@ namespace ManagerUI.DomainLayer.QueryHandler
         {
             if(_state.OwnerCredentials == null || !_state.OwnerCredentials.IsValid())
             {
-                var tmp = _getter.Handle(query);
+                var credentials = _getter.Handle(query);
                 // Invalid results are dropped, so the previous (possibly null) state value is
                 // returned and the next call asks again.
-                if(tmp != null && tmp.IsValid())
+                if(credentials != null && credentials.IsValid())
                 {
-                    _state.OwnerCredentials = tmp;
+                    _state.OwnerCredentials = credentials;
                 }
             }
 
