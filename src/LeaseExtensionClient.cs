@@ -306,9 +306,9 @@ public class LeaseExtensionClient
     {
         // A fresh login happens here when the token is null or empty, before the publish request
         // is sent.
-        var cmd = new PublishLicenceFileQueryV2((long) DongleId, _creds, _machineId, authenticate(web_session_token));
+        var query = new PublishLicenceFileQueryV2((long) DongleId, _creds, _machineId, authenticate(web_session_token));
         var hnd = new SoapExceptionInQueryHandler<PublishLicenceFileQueryV2, PublishLicenceFileQueryV2Result>(new PublishLicenceFileQueryV2Handler(_client), _exception_converter);
-        var res = hnd.Handle(cmd);
+        var res = hnd.Handle(query);
          // A licence is saved when present, even if warnings accompany it; those warnings still
          // cause the throw below.
          if ( res.Value != null ) {
@@ -345,7 +345,7 @@ public class LeaseExtensionClient
         {
             try
             {
-                var query = new CommandPattern.Commands.DeleteLicenceFileCommand
+                var command = new CommandPattern.Commands.DeleteLicenceFileCommand
                 {
                     DongleId = DongleId,
                     Creds = _creds,
@@ -355,7 +355,7 @@ public class LeaseExtensionClient
                 var h = new SoapExceptionInCommandHandler<CommandPattern.Commands.DeleteLicenceFileCommand>(new WebServiceClient.DeleteLicenceFileCommandHandler(_client), _exception_converter);
                 // On a normal return, whether true or false, the guard is not discarded, so the
                 // file is removed.
-                return h.Handle(query);            
+                return h.Handle(command);            
             }
             catch (DatabaseConnectionException ex)
             {

@@ -52,7 +52,7 @@ public class FileDeletionGuard : IDisposable
     {
         // Deletion is the default outcome, so any path that leaves the using block without Discard
         // removes the file.
-        if (_discard == false)
+        if (!_discard)
             File.Delete(_filename);
     }
 }

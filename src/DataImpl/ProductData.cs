@@ -61,19 +61,19 @@ namespace DataImpl
             { throw new ApplicationException("Invalid format."); }
             var res = new Email();
             res.Name = components[0];
-            var startIndex = components[1].LastIndexOf('.');
-            if (startIndex < 0)
+            var lastDotIndex = components[1].LastIndexOf('.');
+            if (lastDotIndex < 0)
             { throw new ApplicationException("Invalid format."); }
-            string[] afterEmail = new string[]{
-            components[1].Substring(0, startIndex), 
-            components[1].Substring(startIndex+1)};
-            if (afterEmail == null)
+            string[] domainParts = new string[]{
+            components[1].Substring(0, lastDotIndex), 
+            components[1].Substring(lastDotIndex+1)};
+            if (domainParts == null)
             {
                 throw new ApplicationException("Invalid format.");
             }
-            var idx = afterEmail.Length;
-            res.TLD = afterEmail[idx - 1];
-            res.SLD = afterEmail[0];
+            var idx = domainParts.Length;
+            res.TLD = domainParts[idx - 1];
+            res.SLD = domainParts[0];
             return res;
         }
     }

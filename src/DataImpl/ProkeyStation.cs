@@ -89,8 +89,7 @@ namespace DataImpl
         }
         public static StationInfo Parse(string str)
         {
-            StationInfo info = DatatypeSerializer.Deserialize<StationInfo>(str, true);
-            return info;
+            return DatatypeSerializer.Deserialize<StationInfo>(str, true);
         }
         public override string ToString()
         {

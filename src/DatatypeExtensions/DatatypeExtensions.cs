@@ -21,10 +21,9 @@ namespace DatatypeExtensions
     {
         public static PropertyInfo[] GetSetProperties(this Type type)
         {
-            PropertyInfo[] properties = type.GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.SetProperty)
+            return type.GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.SetProperty)
                 .Where(prop => prop.GetSetMethod() != null)
                 .ToArray();
-            return properties;
         }
     }
     public static class XmlDocumentExtensions
@@ -179,7 +178,7 @@ namespace DatatypeExtensions
         }
         public static string ExtractEmail(this string input)
         {
-            if (input == null || string.IsNullOrEmpty(input))
+            if (string.IsNullOrEmpty(input))
             {
                 return string.Empty;
             }
@@ -235,11 +234,7 @@ namespace DatatypeExtensions
         }
         public static bool HasSubstring(this string input, string key)
         {
-            if (input.IndexOf(key) != -1)
-            {
-                return true;
-            }
-            return false;
+            return input.IndexOf(key) != -1;
         }
         public static T ToEnum<T>(this string value)
         {
@@ -252,13 +247,11 @@ namespace DatatypeExtensions
         }
         public static bool IsNumeric(this string input)
         {
-            bool isNumeric = Regex.IsMatch(input, "^\\d+$");
-            return isNumeric;
+            return Regex.IsMatch(input, "^\\d+$");
         }
         public static bool IsAlphanumeric(this string input)
         {
-            bool hasDigit = Regex.IsMatch(input, "\\d");
-            return hasDigit;
+            return Regex.IsMatch(input, "\\d");
         }
         public static bool NotEmpty(this string input)
         {

@@ -219,7 +219,7 @@ namespace DatatypeExtensions
 
             if (type == null)
             {
-                type = SearchThroughtProjectAssemblies(typeName);
+                type = SearchThroughProjectAssemblies(typeName);
             }
 
             if (type == null)
@@ -335,7 +335,7 @@ namespace DatatypeExtensions
         /// Find type in currently loaded assemblies
         /// </summary>
         /// <param name="fullName">Full name of Type</param>
-        private static Type SearchThroughtProjectAssemblies(string fullName)
+        private static Type SearchThroughProjectAssemblies(string fullName)
         {
             foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
             {

@@ -21,7 +21,7 @@ namespace DatatypeExtensions
         /// </summary>
         /// <typeparam name="T">The type of the input.</typeparam>
         /// <param name="input">The input.</param>
-        /// <param name="withXmlSerializer">if set to <c>true</c> [with XML serializer]. Otherwise DataSerializer is used, which serializes all fields, even private.</param>
+        /// <param name="withXmlSerializer">if set to <c>true</c> [with XML serializer]. Otherwise DataContractSerializer is used, which serializes all fields, even private.</param>
         /// <returns></returns>
         public static string Serialize<T>(this T input, bool withXmlSerializer = false)
         {
@@ -38,7 +38,7 @@ namespace DatatypeExtensions
         /// </summary>
         /// <typeparam name="T">The object type to deserialze.</typeparam>
         /// <param name="input">The XML.</param>
-        /// <param name="withXmlSerializer">if set to <c>true</c> [with XML serializer]. Otherwise DataSerializer is used, which serializes all fields.</param>
+        /// <param name="withXmlSerializer">if set to <c>true</c> [with XML serializer]. Otherwise DataContractSerializer is used, which serializes all fields.</param>
         /// <returns></returns>
         public static T Deserialize<T>(this string input, bool withXmlSerializer = false)
         {
@@ -84,7 +84,7 @@ namespace DatatypeExtensions
                 IFormatter bf = new BinaryFormatter();
                 using (MemoryStream ms = new MemoryStream())
                 {
-                    using (BinaryWriter reader = new BinaryWriter(ms))
+                    using (BinaryWriter writer = new BinaryWriter(ms))
                     {
                         bf.Binder = new PreMergeToMergedDeserializationBinder();
                         bf.Serialize(ms, input);
@@ -128,21 +128,20 @@ namespace DatatypeExtensions
             // The following logic will load the appropriate type from the current assembly.
             public override Type BindToType(string assemblyName, string typeName)
             {
-                Type resultType = null;
                 var mergedAssembly = AppDomain.CurrentDomain.GetAssemblies().SingleOrDefault(assembly => assembly.GetName().Name == "Sb_DataImpl");
 
-                string framework_assembly;
+                string assemblyFullName;
 
                 if (mergedAssembly != null)
                 {
-                    framework_assembly = mergedAssembly.FullName;
+                    assemblyFullName = mergedAssembly.FullName;
                 }
                 else
                 {
-                    framework_assembly = System.Reflection.Assembly.GetExecutingAssembly().FullName;
+                    assemblyFullName = System.Reflection.Assembly.GetExecutingAssembly().FullName;
                 }
 
-                resultType = Type.GetType(string.Format("{0}, {1}", typeName, framework_assembly));
+                var resultType = Type.GetType(string.Format("{0}, {1}", typeName, assemblyFullName));
                 // A type found in neither is refused, never left to the formatter's own resolution.
                 return resultType ?? throw new SerializationException("Type is not allowed: " + typeName);
             }
@@ -170,8 +169,7 @@ namespace DatatypeExtensions
                         ms.Write(buffer, 0, buffer.Length);
                         ms.Position = 0;
                         bf.Binder = new PreMergeToMergedDeserializationBinder();
-                        object o = bf.Deserialize(ms);
-                        result = (T)o;
+                        result = (T)bf.Deserialize(ms);
                     }
                 }
 
@@ -212,8 +210,6 @@ namespace DatatypeExtensions
                 return false;
             }
 
-            var head = input.Substring(0, 10);
-            var tail = input.Substring(Math.Max(0, input.Length - 10));
             return false;
         }
 
@@ -222,7 +218,7 @@ namespace DatatypeExtensions
         /// </summary>
         /// <typeparam name="T">The object type to deserialze.</typeparam>
         /// <param name="input">The XML.</param>
-        /// <param name="withXmlSerializer">if set to <c>true</c> [with XML serializer]. Otherwise DataSerializer is used, which serializes all fields.</param>
+        /// <param name="withXmlSerializer">if set to <c>true</c> [with XML serializer]. Otherwise DataContractSerializer is used, which serializes all fields.</param>
         /// <returns></returns>
         public static T TryDeserialize<T>(this string input, bool withXmlSerializer = false)
         {
@@ -248,7 +244,7 @@ namespace DatatypeExtensions
         /// Deserializes object from its XML representation.
         /// </summary>
         /// <param name="input">The input.</param>
-        /// <param name="withXmlSerializer">if set to <c>true</c> [with XML serializer]. Otherwise DataSerializer is used, which serializes all fields.</param>
+        /// <param name="withXmlSerializer">if set to <c>true</c> [with XML serializer]. Otherwise DataContractSerializer is used, which serializes all fields.</param>
         public static object Deserialize(this string input, bool withXmlSerializer = false)
         {
             Type outputType;
@@ -260,7 +256,7 @@ namespace DatatypeExtensions
         /// </summary>
         /// <param name="input">The input.</param>
         /// <param name="outputType">The output type.</param>
-        /// <param name="withXmlSerializer">if set to <c>true</c> [with XML serializer]. Otherwise DataSerializer is used, which serializes all fields.</param>
+        /// <param name="withXmlSerializer">if set to <c>true</c> [with XML serializer]. Otherwise DataContractSerializer is used, which serializes all fields.</param>
         public static object Deserialize(this string input, out Type outputType, bool withXmlSerializer = false)
         {
             if (string.IsNullOrEmpty(input))
@@ -273,7 +269,7 @@ namespace DatatypeExtensions
 
             if (type == null)
             {
-                type = SearchThroughtProjectAssemblies(typeName);
+                type = SearchThroughProjectAssemblies(typeName);
             }
             
             if (type == null)
@@ -366,10 +362,10 @@ namespace DatatypeExtensions
         {
             var trimmed = input.TrimFromFirst(' ');
             trimmed = trimmed.TrimHeader("<");
-            return (trimmed);
+            return trimmed;
         }
 
-        private static Type SearchThroughtProjectAssemblies(string fullName)
+        private static Type SearchThroughProjectAssemblies(string fullName)
         {
             var assms = AppDomain.CurrentDomain.GetAssemblies();
             foreach (var assm in assms)

@@ -133,7 +133,7 @@ namespace WebServiceClient
             {
                 // The serializer's own exception and message are dropped; callers only learn that
                 // the format was invalid.
-                throw new ApplicationException($"Publish licence exception: Invalid format");
+                throw new ApplicationException("Publish licence exception: Invalid format");
             }
 
             return lic;

@@ -37,8 +37,7 @@ namespace DataImpl
                 {
                     stream.Write(buffer, 0, buffer.Length);
                     stream.Position = 0;
-                    object container = formatter.Deserialize(stream);
-                    return (T)container;
+                    return (T)formatter.Deserialize(stream);
                 }
             }
             catch (Exception ex)

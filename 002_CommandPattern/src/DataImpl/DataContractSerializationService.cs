@@ -16,8 +16,8 @@ namespace DataImpl
                 using (MemoryStream stream = new MemoryStream())
                 using (StreamReader reader = new StreamReader(stream))
                 {
-                    DataContractSerializer container = new DataContractSerializer(typeof(T));
-                    container.WriteObject(stream, input);
+                    DataContractSerializer serializer = new DataContractSerializer(typeof(T));
+                    serializer.WriteObject(stream, input);
                     stream.Position = 0;
                     return Encoding.UTF8.GetBytes(reader.ReadToEnd());
                 }
@@ -35,8 +35,8 @@ namespace DataImpl
                 {
                     stream.Write(input, 0, input.Length);
                     stream.Position = 0;
-                    DataContractSerializer container = new DataContractSerializer(typeof(T));
-                    return (T)container.ReadObject(stream);
+                    DataContractSerializer serializer = new DataContractSerializer(typeof(T));
+                    return (T)serializer.ReadObject(stream);
                 }
             }
             catch (Exception ex)

@@ -1,5 +1,5 @@
-// Hand-written in the form wsdl.exe generates ("Add Web Reference"): the generated proxy of the
-// licensing web service (Service1.asmx) is not in the repository. Document/literal, wrapped, namespace
+// The SOAP proxy of the licensing web service (Service1.asmx), in the form wsdl.exe generates
+// ("Add Web Reference"). Document/literal, wrapped, namespace
 // http://tempuri.org/; every web method takes one string (the DataContract XML of a request object,
 // see DatatypeExtensions.DatatypeSerializer) and answers a string, a bool, a WebFileOutput or an array of
 // them. The *CompletedEventArgs classes are the ones the delegates in _SsfConnectionManagerV3.cs name.
