@@ -5,26 +5,26 @@ namespace CommandPattern
 	
 	public class CompositeCommandHandler<TCommand> : ICommandHandler<TCommand>, IEnumerable where TCommand : ICommand
     {
-        private List<ICommandHandler<TCommand>> commands = new List<ICommandHandler<TCommand>>();
+        private List<ICommandHandler<TCommand>> handlers = new List<ICommandHandler<TCommand>>();
 
         public CompositeCommandHandler()
         {
         }
 		
-		public CompositeCommandHandler(IEnumerable<ICommandHandler<TCommand>> commands)
+		public CompositeCommandHandler(IEnumerable<ICommandHandler<TCommand>> handlers)
         {
-            this.commands.AddRange(commands);
+            this.handlers.AddRange(handlers);
         }
 
         public void Add(ICommandHandler<TCommand> value)
         {
-            this.commands.Add(value);
+            this.handlers.Add(value);
         }
 
         public bool Handle(TCommand req)
         {
             bool res = true;
-            foreach (var c in this.commands)
+            foreach (var c in this.handlers)
             {
                 res &= c.Handle(req);
             }
@@ -33,7 +33,7 @@ namespace CommandPattern
 
         public System.Collections.IEnumerator GetEnumerator()
         {
-            return this.commands.GetEnumerator();
+            return this.handlers.GetEnumerator();
         }
     }
 }

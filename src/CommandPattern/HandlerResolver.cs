@@ -7,8 +7,7 @@ namespace CommandPattern {
         private readonly Dictionary<TKey, Func<object>> registrar = new Dictionary<TKey, Func<object>>();
 
         public object GetInstance(TKey type) {
-            var handler = registrar[type]();
-            return handler;
+            return registrar[type]();
         }
 
         public bool ContainsKey(TKey key) {

@@ -1,6 +1,6 @@
 namespace CommandPattern
 {
-    public interface IElevatedPrivilegesRequest<TRequest>
+    public interface IElevatedPrivilegesRequest<TResult>
     {
         /// <summary>
         /// A hashed phrase used to validate the request; 

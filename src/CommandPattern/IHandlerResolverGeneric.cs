@@ -11,7 +11,7 @@ namespace CommandPattern
         /// <summary>
         /// Determines whether the handler collection contains the specified type.
         /// </summary>
-        /// <param name="type">The type.</param>
+        /// <param name="key">The key.</param>
         /// <returns>
         ///   <c>true</c> if the specified type contains key; otherwise, <c>false</c>.
         /// </returns>

@@ -31,8 +31,7 @@ namespace CommandPattern
             {
                 // Any other exception type passes through unchanged; only SoapException is
                 // translated by the converter.
-                Exception outExc = parser.Convert(exc);
-                throw outExc;
+                throw parser.Convert(exc);
             }
         }
 

@@ -12,15 +12,14 @@ namespace CommandPattern {
             this.parser = parser;
         }
 
-        #region IQueryHandler<TQuery,IResult> Members
+        #region IQueryHandler<TQuery,TResult> Members
 
         public TResult Handle(TQuery query) {
             try {
                 return handler.Handle(query);
             }
             catch (SoapException ex) {
-                var exception = parser.Convert(ex);
-                throw exception;
+                throw parser.Convert(ex);
             }
         }
 

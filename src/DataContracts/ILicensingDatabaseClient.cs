@@ -19,7 +19,7 @@ namespace DataContracts
         /// <summary>
         /// Register new licence
         /// </summary>
-        /// <param name="ProductIds"></param>
+        /// <param name="Products"></param>
         /// <param name="OwnerId"></param>
         /// <param name="StationId"></param>
         /// <param name="LicenceId"></param>
@@ -32,9 +32,9 @@ namespace DataContracts
         /// <summary>
         /// Register new licence
         /// </summary>
-        /// <param name="ProductIds"></param>
-        /// <param name="OwnerId"></param>
-        /// <param name="StationId"></param>
+        /// <param name="Products"></param>
+        /// <param name="Owner"></param>
+        /// <param name="Station"></param>
         /// <param name="LicenceId"></param>
         /// <returns></returns>
         bool RegisterLicence(IList<IProductItem> Products, 

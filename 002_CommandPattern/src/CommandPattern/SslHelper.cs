@@ -23,12 +23,12 @@ namespace CommandPattern {
 		    return null;
 		}
 
-        public static TSoapClient InitSoapClient<TSoapClient>(Func<TSoapClient> getClient, string password, string exceptedCache) where TSoapClient: SoapHttpClientProtocol {
+        public static TSoapClient InitSoapClient<TSoapClient>(Func<TSoapClient> getClient, string password, string expectedCertHash) where TSoapClient: SoapHttpClientProtocol {
             if (getClient == null) {
                 throw new ArgumentNullException("getClient");
             }
             ServicePointManager.ServerCertificateValidationCallback
-                += (sender, cert, chain, error) => cert.GetCertHashString() == exceptedCache || error == SslPolicyErrors.None;
+                += (sender, cert, chain, error) => cert.GetCertHashString() == expectedCertHash || error == SslPolicyErrors.None;
 			var soapClient = getClient();
 			if (soapClient == null) {
                 throw new ApplicationException("Failed to construct soap client instance");

@@ -16,11 +16,11 @@ namespace CommandPattern
 		{
 			get
 			{
-                return ExceptionType == null ? (string)null : ExceptionType.AssemblyQualifiedName;
+                return ExceptionType == null ? null : ExceptionType.AssemblyQualifiedName;
 			}
 			set
 			{
-                var type = value == null ? (Type)null : Type.GetType(value);
+                var type = value == null ? null : Type.GetType(value);
                 ExceptionType = type == null || typeof(Exception).IsAssignableFrom(type) ? type : typeof(ApplicationException);
 			}
 		}

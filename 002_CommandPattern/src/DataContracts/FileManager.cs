@@ -46,8 +46,7 @@ namespace DataContracts
         public static WebFileOutput AsWebOutput(this FileObject file)
         {
             byte[] buf = file.Read();
-            string filename = Path.GetFileName(file.Name);
-            return new WebFileOutput(filename, buf, file.Length);
+            return new WebFileOutput(Path.GetFileName(file.Name), buf, file.Length);
         }
     }
 
@@ -64,8 +63,7 @@ namespace DataContracts
 
         public int GetDocumentLen(string DocumentName)
         {
-            string FullFilePath = RootPath + DocumentName;
-            FileStream fileStream = new FileStream(FullFilePath, FileMode.Open, FileAccess.Read);
+            FileStream fileStream = new FileStream(RootPath + DocumentName, FileMode.Open, FileAccess.Read);
             int len = (int)fileStream.Length;
             fileStream.Close();
             return len;
@@ -73,8 +71,7 @@ namespace DataContracts
 
         public byte[] GetDocument(string DocumentName)
         {
-            string FullFilePath = RootPath + DocumentName;
-            FileStream fileStream = new FileStream(FullFilePath, FileMode.Open, FileAccess.Read);
+            FileStream fileStream = new FileStream(RootPath + DocumentName, FileMode.Open, FileAccess.Read);
             int len = (int)fileStream.Length;
             byte[] bts = new byte[len];
             fileStream.Read(bts, 0, len);

@@ -6,7 +6,7 @@ namespace CommandPattern.Commands
     /// Base for authenticated commands: the result type is fixed to bool, so a command reports
     /// success or failure only.
     /// </summary>
-    [DataContractAttribute(Namespace = "CommandPattern.Commands")]
+    [DataContract(Namespace = "CommandPattern.Commands")]
     public abstract class WebServiceCommand : WebServiceRequest<bool>, ICommand
     {
     }

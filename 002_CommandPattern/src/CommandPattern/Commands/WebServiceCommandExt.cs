@@ -30,7 +30,7 @@ namespace CommandPattern.Commands
             }
             catch(Exception ex)
             {
-                string s = ex.Message;
+                string message = ex.Message;
                 return false;
             }
         }

@@ -7,7 +7,7 @@ namespace CommandPattern.Queries {
     [DataContract]
     public class SelectLicenceByProductCodeQuery : Query<ILicence> {
 
-        #region IQueryObject<ILicence> Members
+        #region Members
 
         [DataMember]
         public string ProductCode { get; set; }
